@@ -1,0 +1,16 @@
+using System.ComponentModel.DataAnnotations;
+
+
+namespace DaldaLor
+{
+    /// <summary>
+    /// Acuant is explicitly 0, so default(enumEngines) also means Acuant.
+    /// </summary>
+    public enum enumEngines
+    {
+        [Display(Name = "AssureID Sentinel")]
+        Acuant = 0,
+        [Display(Name = "Drarimex")]
+        Drarimex = 1,
+    }
+}

@@ -1,0 +1,9 @@
+namespace PalidinMiddleWare.Models
+{
+    public enum HistoryLevel
+    {
+        Count,
+        Basic,
+        Detailed
+    }
+}

@@ -1,0 +1,88 @@
+using Engine.SDK.UnifiedIdentificationDocument;
+using System;
+using System.Collections.Generic;
+using DaldaLor.Code.Enums;
+using DaldaLor.Utils;
+
+namespace DaldaLor.Code.DocEngines
+{
+    public abstract class DocumentSettingsBehaviors
+    {
+        public abstract List<ZenvilixAlert> ApplyDocumentStatusRules_AttentionSuppression(IEnumerable<ZenvilixAlert> DocumentAlerts, DateTime? DocumentExpirationDate);
+        public abstract RuleOverrideResult ApplyDocumentStatusRules_OverrideResultCode(string DocumentId, IEnumerable<ZenvilixAlert> DocumentAlerts, ZenvilixAuthResult Result, DateTime? DocumentExpirationDate, DateTime? DocumentDOB);
+        public abstract bool PassesFilters(DateTime ScanDate, ZenvilixAuthResult Result, EnumSettingsFilters filters, DateTime? periodStart, DateTime? periodEnd);
+        public abstract bool ShouldTakeReport(DateTime ScanDate, ZenvilixAuthResult Result, bool reportAutoCollect, EnumSettingsFilters reportFilters);
+        public abstract bool ShouldTakeSample(DateTime ScanDate, ZenvilixAuthResult Result, bool sampleAutoCollect, EnumSettingsFilters reportFilters);
+        /// <summary>
+        /// Joins the convention parts with "_" and appends the extension. A part that names an
+        /// engine field is replaced by its value; any other part is used literally.
+        /// </summary>
+        public static string ApplyNamingConvention(List<string> namingConvention, string extension)
+        {
+            try
+            {
+                System.Text.StringBuilder NamingConvention = new System.Text.StringBuilder();
+
+                foreach (var partname in namingConvention)
+                {
+                    string pvote = string.Empty;
+                    if (Program.ENGINE.UVFields.IsField(partname))
+                    {
+                        // Any field whose name contains "date" is formatted as yyyyMMddhhmm. Note
+                        // that hh is a 12-hour clock.
+                        if (partname.ToLower().Contains("date"))
+                        {
+                            pvote = Program.ENGINE.GetFieldValueDateString(partname, "yyyyMMddhhmm");
+                        }
+                        else
+                        {
+                            pvote = Program.ENGINE.GetFieldValue(partname);
+                        }
+                    }
+                    else
+                    {
+                        pvote = partname;
+                    }
+                    // Empty values are skipped so no doubled underscores appear, e.g. parts
+                    // [DocumentNumber, "X"] with an empty number give "X.ext".
+                    if (!string.IsNullOrEmpty(pvote))
+                    {
+                        if (NamingConvention.Length > 0)
+                            NamingConvention.Append("_");
+                        NamingConvention.Append(pvote);
+                    }
+                }
+                NamingConvention.Append(extension);
+
+                return NamingConvention.ToString();
+            }
+            catch (Exception ex)
+            {
+                System.Console.WriteLine(ex.Message);
+                return string.Empty;
+            }
+        }
+        
+        /// <summary>
+        /// UnClassified, Generic and any unlisted filter all map to Unknown.
+        /// </summary>
+        private static ZenvilixAuthResult OverrideAuthResultByFilter(EnumSettingsFilters filter)
+        {
+            switch (filter)
+            {
+                case EnumSettingsFilters.UnClassified:
+                    return ZenvilixAuthResult.Unknown;
+                case EnumSettingsFilters.Generic:
+                    return ZenvilixAuthResult.Unknown;
+                case EnumSettingsFilters.FailedResult:
+                    return ZenvilixAuthResult.Failed;
+                case EnumSettingsFilters.AttentionResult:
+                    return ZenvilixAuthResult.Attention;
+                case EnumSettingsFilters.PassResult:
+                    return ZenvilixAuthResult.Passed;
+                default:
+                    return ZenvilixAuthResult.Unknown;
+            }
+        }
+    }
+}
