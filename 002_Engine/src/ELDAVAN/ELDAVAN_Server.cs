@@ -4,7 +4,6 @@ using Newtonsoft.Json.Linq;
 using System;
 using System.Text;
 using System.Threading.Tasks;
-using ELDAVAN.Networking;
 
 namespace ELDAVAN
 {

@@ -7,7 +7,6 @@ using System.Text;
 using System.IO.Pipes;
 using System.Security.Principal;
 using System.IO;
-using ELDAVAN.Networking;
 
 namespace ELDAVAN
 {

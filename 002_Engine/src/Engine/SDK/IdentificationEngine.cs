@@ -1,5 +1,4 @@
 using Common.Logger;
-using Engine.DocumentEngine.Client.Classes;
 using Engine.SDK.Args;
 using Engine.SDK.Helpers;
 using Engine.SDK.Helpers.Comm;

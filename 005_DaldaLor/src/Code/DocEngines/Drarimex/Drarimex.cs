@@ -15,7 +15,6 @@ using Newtonsoft.Json;
 using DaldaLor.Code.DataAccess;
 using DaldaLor.Code.Entities;
 using DaldaLor.Code.Enums;
-using DaldaLor.Code.Extensions;
 using DaldaLor.Forms;
 using DaldaLor.Presenters;
 using DaldaLor.Properties;
@@ -37,7 +36,7 @@ namespace DaldaLor.Code.DocEngines.Drarimex
         private Logger logger { get; set; }
         private MainPresenter PRESENTER { get; set; }
 
-        public override PalidinFields UVFields
+        public override ZenvilixFields UVFields
         {
             get { return new DrarimexFields(); }
         }
@@ -47,7 +46,7 @@ namespace DaldaLor.Code.DocEngines.Drarimex
             get { return new DrarimexSettingsBehaviors(); }
         }
 
-        public override enumEngines EngineType { get; } = enumEngines.DRARIMEX;
+        public override enumEngines EngineType { get; } = enumEngines.Drarimex;
 
         private ScannerInfo CurrentReader
         {
@@ -263,7 +262,7 @@ namespace DaldaLor.Code.DocEngines.Drarimex
             MAIN.ShowMainFormMessage("Now scanning a document...");
             MAIN.ShowMainTab();
 
-            if (SettingsManager.SETTINGS.EnablePopup && SettingsManager.SETTINGS.PopupEventTrigger == EnumEventSetting.StartScan)
+            if (SettingsManager.SETTINGS.EnablePopup && SettingsManager.SETTINGS.PopupEventTrigger == EnumEventSetting.Inserted)
             {
                 MAIN.Restore();
             }
@@ -356,46 +355,46 @@ namespace DaldaLor.Code.DocEngines.Drarimex
                     + "             " + string.Format("Lic. Expiration: {0}                    Device: {1}", engine.LicenseExpirationDate, Environment.MachineName);
             }
         }  
-        public override PalidinAuthResult MapResultCodeToPalidin(int engineResult)
+        public override PalidinAuthResult MapResultCodeToZenvilix(int engineResult)
         {
             // The int is cast straight to the SDK enum. Any value not listed, including an
             // undefined one, maps to Unknown.
-            switch ((DocumentAttentionResult)engineResult) 
+            switch ((DocumentResult)engineResult) 
             {
-                case DocumentAttentionResult.NotDetected:
+                case DocumentResult.NotDetected:
                     return PalidinAuthResult.Unknown;
-                case DocumentAttentionResult.Passed:
+                case DocumentResult.Passed:
                     return PalidinAuthResult.Passed;
-                case DocumentAttentionResult.Failed:
+                case DocumentResult.Failed:
                     return PalidinAuthResult.Failed;
-                case DocumentAttentionResult.NotConnected:
+                case DocumentResult.NotConnected:
                     return PalidinAuthResult.Unknown;
-                case DocumentAttentionResult.Attention:
+                case DocumentResult.Attention:
                     return PalidinAuthResult.Attention;
-                case DocumentAttentionResult.Incomplete:
+                case DocumentResult.Incomplete:
                     // Incomplete is treated as Attention rather than as a failure.
                     return PalidinAuthResult.Attention;
                 default:
                     return PalidinAuthResult.Unknown;
             }
         }
-        public override PalidinAuthResult MapResultCodeToPalidinAlerts(int engineResult)
+        public override PalidinAuthResult MapResultCodeToZenvilixAlerts(int engineResult)
         {
-            switch ((DataValidationAlertResult)engineResult)
+            switch ((TestResult)engineResult)
             {
-                case DataValidationAlertResult.Valid:
+                case TestResult.Valid:
                     return PalidinAuthResult.Passed;
-                case DataValidationAlertResult.InValid:
+                case TestResult.InValid:
                     return PalidinAuthResult.Failed;
-                case DataValidationAlertResult.Skipped:
+                case TestResult.Skipped:
                     return PalidinAuthResult.Skipped;
-                case DataValidationAlertResult.Attention:
+                case TestResult.Attention:
                     return PalidinAuthResult.Attention;
                 default:
                     return PalidinAuthResult.Unknown;
             }
         }
-        public override PalidinAuthResult MapResultCodeToPalidin(string strResult)
+        public override PalidinAuthResult MapResultCodeToZenvilix(string strResult)
         {
             // Expects an exact PalidinAuthResult member name, or a numeric string. Any other text
             // makes Enum.Parse throw.
@@ -503,14 +502,14 @@ namespace DaldaLor.Code.DocEngines.Drarimex
             }
             return true;
         }
-        public override List<PalidinResultField> GetDocumentFields()
+        public override List<ZenvilixResultField> GetDocumentFields()
         {
-            List<PalidinResultField> documentResultList = new List<PalidinResultField>();
+            List<ZenvilixResultField> documentResultList = new List<ZenvilixResultField>();
             if (DOCUMENT != null)
             {
                 foreach (Detail d in DOCUMENT.DocumentDetails.ToList<Detail>())
                 {
-                    documentResultList.Add(new PalidinResultField(d));
+                    documentResultList.Add(new ZenvilixResultField(d));
                 }
             }
             return documentResultList;
@@ -520,7 +519,7 @@ namespace DaldaLor.Code.DocEngines.Drarimex
             // Takes the four characters after the last '.' of each display name and uses them as a
             // key into UVGlobals.ChipDataSections. Names shorter than that, or keys missing from
             // the table, throw.
-            return from n in (from f in DOCUMENT.GetAllDataValidation().ToList<PalidinAlert>() select f.DisplayName).ToList<string>()
+            return from n in (from f in DOCUMENT.GetAllDataValidation().ToList<ZenvilixAlert>() select f.DisplayName).ToList<string>()
                    select n.Substring(n.LastIndexOf(@".") + 1, 4) into s
                    select s + " " + UVGlobals.ChipDataSections[s];
         } 
@@ -735,10 +734,10 @@ namespace DaldaLor.Code.DocEngines.Drarimex
         {
             return DOCUMENT != null;
         }
-        public override List<PalidinAlert> GetDocumentAlerts(bool includePassingAlerts)
+        public override List<ZenvilixAlert> GetDocumentAlerts(bool includePassingAlerts)
         {
-            List<PalidinAlert> alerts = DOCUMENT.GetAllAlerts().ToList();
-            List<PalidinAlert> l = new List<PalidinAlert>();
+            List<ZenvilixAlert> alerts = DOCUMENT.GetAllAlerts().ToList();
+            List<ZenvilixAlert> l = new List<ZenvilixAlert>();
             if (!includePassingAlerts)
             {
                 // Result 0 is taken as the passing value, so only non-zero results are kept when
@@ -753,7 +752,7 @@ namespace DaldaLor.Code.DocEngines.Drarimex
             }
             return l;
         }
-        public override List<PalidinAlert> GetDocumentChipAletrs()
+        public override List<ZenvilixAlert> GetDocumentChipAletrs()
         {
             return DOCUMENT.GetAllDataValidation().ToList();
         }
@@ -776,10 +775,10 @@ namespace DaldaLor.Code.DocEngines.Drarimex
             }
             return new BasicImage(Resources.NoPhoto, "White", "Photo");
         }
-        public override List<PalidinDocRegion> GetDocumentRegions()
+        public override List<ZenvilixDocRegion> GetDocumentRegions()
         {
             return (from r in DOCUMENT.DocumentDetails.ToList()
-                    select new PalidinDocRegion(r)).ToList();
+                    select new ZenvilixDocRegion(r)).ToList();
 
         }
         public override bool IsUSMilitaryId()
@@ -803,7 +802,7 @@ namespace DaldaLor.Code.DocEngines.Drarimex
             }
             return string.Empty;
         }
-        public override PalidinDocumentDataSource MapDocumentRegionSourceToPalidin(int sourceCode)
+        public override PalidinDocumentDataSource MapDocumentRegionSourceToZenvilix(int sourceCode)
         {
             // OCR and None are both reported as the visual inspection zone.
             switch ((DataSource)sourceCode)
@@ -856,7 +855,7 @@ namespace DaldaLor.Code.DocEngines.Drarimex
                 key = engine.LicenseKey;
                 if (key != null)
                 {
-                    tenant_id = QUATAVOUtility.GetFraudFighterCustomerByDocEngineKey(key, doc_engine);
+                    tenant_id = QUATAVOUtility.GetRalvaZaCustomerByDocEngineKey(key, doc_engine);
                 }
 
                 // The tenant id is written to details even when the lookup found nothing. The

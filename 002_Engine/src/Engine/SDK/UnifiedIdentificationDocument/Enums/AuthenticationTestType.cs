@@ -1,0 +1,9 @@
+namespace Engine.SDK.UnifiedIdentificationDocument.Enums
+{
+    /// <summary>
+    /// Kind of authentication test. The engine sends it as a number.
+    /// </summary>
+    public enum AuthenticationTestType
+    {
+    }
+}

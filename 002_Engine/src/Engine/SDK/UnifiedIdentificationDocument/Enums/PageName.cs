@@ -1,0 +1,11 @@
+namespace Engine.SDK.UnifiedIdentificationDocument.Enums
+{
+    /// <summary>
+    /// Side of the document an image shows.
+    /// </summary>
+    public enum PageName
+    {
+        Front,
+        Back
+    }
+}

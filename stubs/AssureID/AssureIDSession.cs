@@ -1,0 +1,78 @@
+// Stands in for the AssureID SDK session (AssureTec.AssureID.SDK): the link to the reader's platform service. There is no service here: it is never operational and grants no licence.
+using System;
+using AssureTec.AssureID.SDK.Events;
+
+namespace AssureTec.AssureID.SDK
+{
+    public class AssureIDSession : IDisposable
+    {
+        private PlatformState platformStatus = PlatformState.Unavailable;
+
+        /// <summary>Connects to nothing: programs create sessions in field initialisers.</summary>
+        public AssureIDSession()
+        {
+        }
+
+        /// <summary>Version of the document library; 0.0 while no library is connected.</summary>
+        public Version LibraryVersion { get; } = new Version(0, 0);
+
+        /// <summary>No key and a year-1 expiry: no licence.</summary>
+        public LicenseInfo LicenseInfo { get; } = new LicenseInfo();
+
+        /// <summary>Raised with the new state whenever the platform state changes.</summary>
+        public event PlatformStatusEventHandler PlatformStatusChanged;
+
+        /// <summary>Restarts the platform service: the state drops to Unavailable and is reported.</summary>
+        public void RestartService()
+        {
+            SetPlatformStatus(PlatformState.Unavailable);
+        }
+
+        public void Close()
+        {
+            SetPlatformStatus(PlatformState.Unavailable);
+        }
+
+        public void Dispose()
+        {
+            Close();
+        }
+
+        private void SetPlatformStatus(PlatformState state)
+        {
+            if (state == platformStatus)
+                return;
+            platformStatus = state;
+            PlatformStatusChanged?.Invoke(new PlatformStatusEventArgs(state));
+        }
+    }
+
+    public class LicenseInfo
+    {
+        public string LicenseKey { get; } = string.Empty;
+
+        /// <summary>Year 1: the program reads it as unknown (engine offline).</summary>
+        public DateTime MaintenanceExpirationDate { get; } = new DateTime(1, 1, 1);
+    }
+}
+
+namespace AssureTec.AssureID.SDK.Events
+{
+    public enum PlatformState
+    {
+        Unavailable,
+        Operational
+    }
+
+    public class PlatformStatusEventArgs : EventArgs
+    {
+        public PlatformStatusEventArgs(PlatformState newPlatformStatus)
+        {
+            NewPlatformStatus = newPlatformStatus;
+        }
+
+        public PlatformState NewPlatformStatus { get; }
+    }
+
+    public delegate void PlatformStatusEventHandler(PlatformStatusEventArgs e);
+}
