@@ -13,6 +13,10 @@ namespace PalidinMiddleWare.Models
         /// </summary>
         None = 0,
         /// <summary>
+        /// No filter chosen yet: the same value as None (zero reads back as "All")
+        /// </summary>
+        NullStatus = None,
+        /// <summary>
         /// The document is Unclassified
         /// </summary>
         UnClassified = 1,

@@ -99,7 +99,7 @@ namespace PalidinMiddleWare.Utils
                                 
                                 // The archive is expected to contain a file with the same base
                                 // name plus .txt, holding base64 image data.
-                                string newImage = extractPath + "\\" + tmpFileName + ".txt";
+                                string newImage = Path.Combine(extractPath, tmpFileName + ".txt");
                                 string zip = file;
                                 byte[] bytes = Convert.FromBase64String(File.ReadAllText(newImage));
 

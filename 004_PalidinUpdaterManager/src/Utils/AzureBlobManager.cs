@@ -117,7 +117,7 @@ namespace PalidinUpdaterManager.Utils
         {
             try
             {
-                string TEAMVIEWERURL = "https://downloads.example/palidin-updates/TeamViewerQS.exe";
+                string TEAMVIEWERURL = System.Configuration.ConfigurationManager.AppSettings["TeamViewerUrl"] ?? "https://downloads.example/palidin-updates/TeamViewerQS.exe";
                 string downloadFile = @"C:\Program Files (x86)\FraudFighter\PALIDIN\TeamViewerQS.exe";
 
                 using (WebClient client = new WebClient())
