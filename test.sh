@@ -4,8 +4,8 @@ set -euo pipefail
 cd "$(dirname "$0")"
 dotnet build PALIDIN.sln -c Release -nologo -v quiet -clp:ErrorsOnly
 RUNNER="$(ls -d "${NUGET_PACKAGES:-$HOME/.nuget/packages}"/xunit.runner.console/2.9.3/tools/net48)/xunit.console.exe"
-# No MONO_IOMAP for the tests: Mono 6.8 maps a drive-letter path (C:\ProgramData\...) for file
-# access but not for Directory.CreateDirectory, so the code's C:\ paths only stay consistent unmapped.
+# No MONO_IOMAP: in Mono 6.8 it maps a path for opening a file but not for Directory.* or
+# File.Exists, so mapped and unmapped names of one path disagree; unmapped, they stay one name.
 export MONO_REGISTRY_PATH="${MONO_REGISTRY_PATH:-$PWD/.run/registry}"
 mkdir -p .run "$MONO_REGISTRY_PATH"
 set +e

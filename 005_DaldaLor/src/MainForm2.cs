@@ -419,7 +419,7 @@ namespace DaldaLor
 
             // Returns true only for Sentinel with registration requested. Drarimex, or no
             // registration needed, gives false.
-            if (Program.ENGINE.EngineType == enumEngines.Sentinel && needsRegistration)
+            if (Program.ENGINE.EngineType == enumEngines.Acuant && needsRegistration)
             {
                 logger.Info("Engine in use: Sentinel");
                 return true;
@@ -493,7 +493,16 @@ namespace DaldaLor
         {
             EngineService es = new EngineService("");
             
-            var docEngine = QUATAVOUtility.GetDocEngine();
+            string docEngine;
+            try
+            {
+                docEngine = QUATAVOUtility.GetDocEngine();
+            }
+            catch (Exception)
+            {
+                // No DOCENGINE value in the registry.
+                docEngine = "ERROR";
+            }
             // "ERROR", "ENGINE" and an empty value mean the local lookup failed, so the engine is
             // asked for through the API by unit key.
             if(docEngine == "ERROR" || string.IsNullOrEmpty(docEngine) || docEngine == "ENGINE")
@@ -553,6 +562,57 @@ namespace DaldaLor
             }
         }
 
+        /// <summary>
+        /// Runs before the window is first shown: it chooses the engine and opens its session, so
+        /// MainForm2_Shown and the engine events can use Program.ENGINE.
+        /// </summary>
+        private void MainForm2_Load(object sender, EventArgs e)
+        {
+            logger = LogManager.GetLogger("file");
+
+            Check_Instances();
+
+            // The command-line registration is written when the unit has no tenant yet, or over the
+            // stored one with -o. A start without arguments, or with a bad one, has none (null).
+            var appArgTenant = TenantDetailsManager.AppArg_TenantDetail;
+            bool needsRegistration = appArgTenant != null && (TenantDetailsManager.TenantId == null || Program.AppArg_ForceRegistration);
+            if (needsRegistration)
+            {
+                var t = TenantDetailsManager.GetPALIDINTenantDetails();
+                t.Edition = appArgTenant.Edition;
+                if (appArgTenant.TenantId != Guid.Empty)
+                {
+                    t.TenantId = appArgTenant.TenantId;
+                }
+                TenantDetailsManager.SavePALIDINTenantDetails(t, logger);
+                TenantDetailsManager.TenantDetails = TenantDetailsManager.GetPALIDINTenantDetails();
+            }
+
+            InitializeDocEngine();
+            Program.ENGINE.SetupEngineSession();
+            Program.ENGINE.OpenSession();
+
+            // A new registration takes the settings file assigned to the unit, before the settings
+            // are used below.
+            if (CheckEngineOnRegistration(needsRegistration) && UVSettingMgr.GetNewSettingsFile(LicenseSettings.GlobalUnitId) == 1)
+            {
+                SettingsManager.TOPSETTINGS = UVSettingMgr.LoadGroup();
+            }
+
+            Check_Permissions();
+            CreateDefaultFolders();
+
+            lblVersion.Text = $"PALIDIN v.{Program.RELEASE_VERSION}";
+            if (Program.ENGINE.EngineType == enumEngines.Acuant)
+            {
+                SetAssureVersionStrings();
+            }
+            else
+            {
+                SetEngineVersionLabels();
+            }
+        }
+
         private void MainForm2_Shown(object sender, EventArgs e)
         {
             QUATAVOUtility.SetCurrentUser(new List<string>(), string.Empty);
@@ -587,7 +647,7 @@ namespace DaldaLor
 
                 // The Sentinel engine cannot work without the AssureID library file, so its
                 // absence ends the app. Drarimex skips this check.
-                if (Program.ENGINE.EngineType == enumEngines.Sentinel && (!SettingsManager.ValidateFile(KeyStrings.LIBRARY_PATH)))
+                if (Program.ENGINE.EngineType == enumEngines.Acuant && (!SettingsManager.ValidateFile(KeyStrings.LIBRARY_PATH)))
                 {
                     MessageBox.Show("PALIDIN was unable to find AssureID library. Please verify the installation.");
                     logger.Error("[Error reading AssureID library] Library not found.");
@@ -631,7 +691,7 @@ namespace DaldaLor
                 // exists is never replaced here.
                 if (!(t.TenantId != null))
                 { // 1013-138 Use RestAPISoapKey or local files to get TenantId
-                    Guid ffcustomerId = QUATAVOUtility.GetFraudFighterCustomerByDocEngineKey(acuantLicenseKey, doc_engine);
+                    Guid ffcustomerId = QUATAVOUtility.GetRalvaZaCustomerByDocEngineKey(acuantLicenseKey, doc_engine);
 
                     // Guid.Empty means no customer was found for the key. Nothing is saved in that
                     // case, and the lookup will be tried again on the next start.
@@ -908,9 +968,9 @@ namespace DaldaLor
 
             // A null or zero threshold disables the warning. For example, with a threshold of 500
             // the prompt first appears at 501 scans, and answering Yes resets the count to 0.
-            if (((SettingsManager.TOPSETTINGS.ScannerUsageThreshold ?? 0) > 0) &&
-                ((SettingsManager.TOPSETTINGS.TransactionCount ?? 0) >
-                 (SettingsManager.TOPSETTINGS.ScannerUsageThreshold ?? 0)))
+            if (((SettingsManager.TOPSETTINGS.ScannerUsageThreshold) > 0) &&
+                ((SettingsManager.TOPSETTINGS.TransactionCount) >
+                 (SettingsManager.TOPSETTINGS.ScannerUsageThreshold)))
             {
                 if (MessageBox.Show(
                     string.Format(

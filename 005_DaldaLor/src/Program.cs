@@ -134,7 +134,7 @@ namespace DaldaLor
             // whole message loop run inside it.
             using (SentrySdk.Init(o =>
             {
-                o.Dsn = "<SENTRY_DSN>";
+                o.Dsn = Properties.Settings.Default.SentryDsn;
                 o.MaxBreadcrumbs = 50;
                 o.Debug = true;
                 o.StackTraceMode = StackTraceMode.Enhanced;
@@ -339,7 +339,7 @@ namespace DaldaLor
             try
             {
                 if (Code.QUATAVOUtility.GetPALIDINEngineKey() == null)
-                    Code.QUATAVOUtility.SetPALIDINEngineKey(enumEngines.AssureID);
+                    Code.QUATAVOUtility.SetPALIDINEngineKey(enumEngines.Acuant);
             }
             catch (Exception ex)
             {
@@ -412,8 +412,8 @@ namespace DaldaLor
         {
             NLog.Logger logger = NLog.LogManager.GetLogger("file");
 
-            string groupSettingFilePath = DaldaLor.Utils.SettingsManager.AppSettingsFolder + "\\" + DaldaLor.Utils.SettingsManager.AppSettingFileName_Group;
-            string oldSettingFilePath = DaldaLor.Utils.SettingsManager.AppSettingsFolder + "\\" + DaldaLor.Utils.SettingsManager.AppSettingFileName_Orig;
+            string groupSettingFilePath = System.IO.Path.Combine(DaldaLor.Utils.SettingsManager.AppSettingsFolder, DaldaLor.Utils.SettingsManager.AppSettingFileName_Group);
+            string oldSettingFilePath = System.IO.Path.Combine(DaldaLor.Utils.SettingsManager.AppSettingsFolder, DaldaLor.Utils.SettingsManager.AppSettingFileName_Orig);
 
             try
             {

@@ -1,10 +1,10 @@
-// Stands in for the AssureID SDK session (AssureTec.AssureID.SDK): the link to the reader's platform service. There is no service here: it is never operational and grants no licence.
+// Stands in for the AssureID SDK session (AssureTec.AssureID.SDK): the link to the reader's platform service. There is no service here: the session is operational while it is open (its reader is in Scanning.cs), and it grants no licence.
 using System;
 using AssureTec.AssureID.SDK.Events;
 
 namespace AssureTec.AssureID.SDK
 {
-    public class AssureIDSession : IDisposable
+    public partial class AssureIDSession : IDisposable
     {
         private PlatformState platformStatus = PlatformState.Unavailable;
 
@@ -30,6 +30,7 @@ namespace AssureTec.AssureID.SDK
 
         public void Close()
         {
+            StopReader();
             SetPlatformStatus(PlatformState.Unavailable);
         }
 

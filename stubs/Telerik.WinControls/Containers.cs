@@ -63,26 +63,18 @@ namespace Telerik.WinControls.UI
 
     /// <summary>
     /// Lays its SplitPanels out side by side (Vertical) or one above the other (Horizontal), sharing the room
-    /// in the proportion of the sizes the panels had when initialisation ended.
+    /// in the proportion of the panels' sizes, so the sizes the designer gave them are kept as shares.
     /// </summary>
     public class RadSplitContainer : Panel, ISupportInitialize
     {
         private const int SplitterWidth = 4;
-        private int[] weights;
 
         public RootRadElement RootElement { get; } = RootRadElement.WithBorder();
 
         public Orientation Orientation { get; set; } = Orientation.Vertical;
 
-        public void BeginInit() { }
-
-        public void EndInit()
-        {
-            weights = Panels().Select(p => Math.Max(1, Orientation == Orientation.Horizontal ? p.Height : p.Width)).ToArray();
-            PerformLayout();
-        }
-
-        private SplitPanel[] Panels() => Controls.OfType<SplitPanel>().OrderBy(p => Controls.GetChildIndex(p)).Reverse().ToArray();
+        /// <summary>The panels in the order they were added: the first is at the top or on the left.</summary>
+        private SplitPanel[] Panels() => Controls.OfType<SplitPanel>().OrderBy(p => Controls.GetChildIndex(p)).ToArray();
 
         protected override void OnLayout(LayoutEventArgs levent)
         {
@@ -93,18 +85,21 @@ namespace Telerik.WinControls.UI
             var area = DisplayRectangle;
             var horizontal = Orientation == Orientation.Horizontal;
             var room = (horizontal ? area.Height : area.Width) - SplitterWidth * (panels.Length - 1);
-            var w = weights != null && weights.Length == panels.Length ? weights : panels.Select(p => 1).ToArray();
-            var total = w.Sum();
+            var shares = panels.Select(p => Math.Max(1, horizontal ? p.Height : p.Width)).ToArray();
+            var total = shares.Sum();
             var at = horizontal ? area.Top : area.Left;
             for (int i = 0; i < panels.Length; i++)
             {
-                var size = i == panels.Length - 1 ? (horizontal ? area.Bottom : area.Right) - at : room * w[i] / total;
+                var size = i == panels.Length - 1 ? (horizontal ? area.Bottom : area.Right) - at : room * shares[i] / total;
                 panels[i].Bounds = horizontal
                     ? new Rectangle(area.Left, at, area.Width, size)
                     : new Rectangle(at, area.Top, size, area.Height);
                 at += size + SplitterWidth;
             }
         }
+
+        public void BeginInit() { }
+        public void EndInit() { }
     }
 
     /// <summary>A menu entry of a split button.</summary>

@@ -94,18 +94,13 @@ namespace Telerik.WinControls.UI
 
         public event StateChangedEventHandler ToggleStateChanged;
 
-        public ToggleState ToggleState
-        {
-            get => Checked ? ToggleState.On : ToggleState.Off;
-            set => Checked = value == ToggleState.On;
-        }
-
+        /// <summary>Kept for the callers; the text wraps when the box is not auto-sized.</summary>
         public bool TextWrap { get; set; }
 
         protected override void OnCheckedChanged(EventArgs e)
         {
             base.OnCheckedChanged(e);
-            ToggleStateChanged?.Invoke(this, new StateChangedEventArgs(ToggleState));
+            ToggleStateChanged?.Invoke(this, new StateChangedEventArgs(Checked ? ToggleState.On : ToggleState.Off));
         }
 
         public void BeginInit() { }
@@ -335,7 +330,7 @@ namespace Telerik.WinControls.UI
     public class RadBrowseEditor : UserControl, ISupportInitialize
     {
         private readonly TextBox textBox = new TextBox { Dock = DockStyle.Fill };
-        private readonly Button browseButton = new Button { Dock = DockStyle.Right, Text = "...", Width = 28 };
+        private readonly Button browseButton = new Button { Dock = DockStyle.Right, Width = 32 };
 
         public RadBrowseEditor()
         {
@@ -344,6 +339,9 @@ namespace Telerik.WinControls.UI
             Controls.Add(browseButton);
             textBox.TextChanged += (s, e) => ValueChanged?.Invoke(this, EventArgs.Empty);
             browseButton.Click += (s, e) => Browse();
+            // Drawn here, as a button of a text box's height has no room for its own text padding.
+            browseButton.Paint += (s, e) => TextRenderer.DrawText(e.Graphics, "...", Font, browseButton.ClientRectangle, ForeColor,
+                TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.NoPadding);
         }
 
         public event EventHandler ValueChanged;

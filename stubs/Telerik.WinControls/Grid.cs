@@ -18,7 +18,7 @@ namespace Telerik.WinControls.UI
 
     public class GridViewDataColumn : DataGridViewColumn
     {
-        public GridViewDataColumn(DataGridViewCell cellTemplate) : base(cellTemplate) { }
+        protected GridViewDataColumn(DataGridViewCell cellTemplate) : base(cellTemplate) { }
 
         /// <summary>Kept for the callers; the grid has no expression editor.</summary>
         public bool EnableExpressionEditor { get; set; }
@@ -248,8 +248,11 @@ namespace Telerik.WinControls.UI
                 var column = Columns.Cast<DataGridViewColumn>().FirstOrDefault(c => c.Visible);
                 if (column != null)
                     CurrentCell = value.Cells[column.Index];
-                ClearSelection();
-                value.Selected = true;
+                if (!value.Selected)
+                {
+                    ClearSelection();
+                    value.Selected = true;
+                }
             }
         }
 

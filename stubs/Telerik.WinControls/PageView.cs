@@ -101,6 +101,8 @@ namespace Telerik.WinControls.UI
     {
         private readonly RootRadElement rootElement = new RootRadElement(new RadPageViewStripElement());
         private RadElement focusedElement;
+        private RadPageViewPage shown;
+        private bool changing;
 
         public RadPageView()
         {
@@ -112,15 +114,22 @@ namespace Telerik.WinControls.UI
 
         public RadPageViewPageCollection Pages { get; }
 
+        /// <summary>The page shown; while SelectedPageChanging runs, still the page being left.</summary>
         public RadPageViewPage SelectedPage
         {
-            get => SelectedTab as RadPageViewPage;
+            get => changing ? shown : SelectedTab as RadPageViewPage;
             set => SelectedTab = value;
         }
 
         public RadElement GetChildAt(int index) => rootElement.GetChildAt(index);
 
         RadElement RadControl.FocusedElement => focusedElement;
+
+        protected override void OnDeselecting(TabControlCancelEventArgs e)
+        {
+            base.OnDeselecting(e);
+            shown = e.TabPage as RadPageViewPage;
+        }
 
         protected override void OnSelecting(TabControlCancelEventArgs e)
         {
@@ -129,6 +138,7 @@ namespace Telerik.WinControls.UI
                 return;
             var args = new RadPageViewCancelEventArgs(page);
             focusedElement = page.Item;
+            changing = true;
             try
             {
                 SelectedPageChanging?.Invoke(this, args);
@@ -136,6 +146,7 @@ namespace Telerik.WinControls.UI
             finally
             {
                 focusedElement = null;
+                changing = false;
             }
             e.Cancel = args.Cancel;
         }
@@ -143,6 +154,7 @@ namespace Telerik.WinControls.UI
         protected override void OnSelectedIndexChanged(EventArgs e)
         {
             base.OnSelectedIndexChanged(e);
+            shown = SelectedTab as RadPageViewPage;
             SelectedPageChanged?.Invoke(this, EventArgs.Empty);
         }
 

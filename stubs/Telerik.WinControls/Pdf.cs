@@ -45,7 +45,16 @@ namespace Telerik.WinControls.UI
                     RedirectStandardError = true,
                     CreateNoWindow = true
                 };
-                using (var process = Process.Start(start))
+                Process process;
+                try
+                {
+                    process = Process.Start(start);
+                }
+                catch (Win32Exception e)
+                {
+                    throw new InvalidOperationException("pdftoppm (Debian package poppler-utils) is needed to show a PDF.", e);
+                }
+                using (process)
                 {
                     var error = process.StandardError.ReadToEnd();
                     process.WaitForExit();

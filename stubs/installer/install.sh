@@ -148,6 +148,13 @@ def write_config(path, section, settings):
             ET.SubElement(s, "value")
         s.find("value").text = str(value)
     tree.write(path, encoding="utf-8", xml_declaration=True)
+    # ElementTree writes the runtime's assemblyBinding namespace as a prefix on the root, which the
+    # config reader refuses: put it back on assemblyBinding as its default namespace.
+    asm = "urn:schemas-microsoft-com:asm.v1"
+    with open(path) as f:
+        text = f.read().replace(f' xmlns:ns0="{asm}"', "").replace("<ns0:", "<").replace("</ns0:", "</")
+    with open(path, "w") as f:
+        f.write(text.replace("<assemblyBinding>", f'<assemblyBinding xmlns="{asm}">'))
 
 if config_settings:
     write_config(os.path.join(install, "DaldaLor.exe.config"), "DaldaLor.Properties.Settings", config_settings)

@@ -12,5 +12,9 @@ namespace DaldaLor
         Acuant = 0,
         [Display(Name = "Drarimex")]
         Drarimex = 1,
+        [Display(Name = "Sharesoft")]
+        SHARESOFT = 2,
+        [Display(Name = "Fensanix")]
+        FensanixEngine = 3,
     }
 }

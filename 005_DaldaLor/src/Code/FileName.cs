@@ -111,10 +111,16 @@ namespace DaldaLor.Code
 
         /// <summary>
         /// Ensures filePath exists and returns the target file; returns null when fileName is null
-        /// or empty.
+        /// or empty. With fallbackToPersonalFolderOnInvalid, a folder that cannot be created
+        /// (empty, invalid or unreachable) is replaced by the Documents folder.
         /// </summary>
-        public static FileInfo PrepareDirectoryAndFilename(string filePath, string fileName, bool doNotSuffix = false)
+        public static FileInfo PrepareDirectoryAndFilename(string filePath, string fileName, bool doNotSuffix = false, bool fallbackToPersonalFolderOnInvalid = false)
         {
+            if (fallbackToPersonalFolderOnInvalid)
+            {
+                try { Directory.CreateDirectory(filePath); }
+                catch (Exception) { filePath = Environment.GetFolderPath(Environment.SpecialFolder.Personal); }
+            }
             if ((string.IsNullOrEmpty(fileName)))
             {
                 if (!Directory.Exists(filePath))

@@ -20,10 +20,6 @@ using System.Windows.Forms;
 using DaldaLor.Code.DataAccess;
 using DaldaLor.Code.Enterprise;
 using DaldaLor.Code.Enums;
-using DaldaLor.Code.Exceptions;
-using DaldaLor.Code.Model;
-using DaldaLor.Code.Services;
-using DaldaLor.UI;
 using DaldaLor.Utils;
 using File = System.IO.File;
 
@@ -54,6 +50,16 @@ namespace DaldaLor.Code
             Color_UNKNOWN = new(240, 150, 0);
 
         public static Telerik.Windows.Documents.Fixed.Model.ColorSpaces.RgbColor Color_BlueATTENTION = new(7, 160, 225);
+
+        /// <summary>
+        /// Lets a result label show its panel through a transparent background, with the rounded
+        /// corners of the given shape.
+        /// </summary>
+        public static void Deco_TransRounded(Telerik.WinControls.UI.RadLabel label, Telerik.WinControls.RoundRectShape shape)
+        {
+            label.BackColor = System.Drawing.Color.Transparent;
+            label.RootElement.Shape = shape;
+        }
 
         /// <summary>
         /// Joins address parts: addr2 and city each start a new line, while state, zip and country
@@ -118,6 +124,12 @@ namespace DaldaLor.Code
         public static bool SetAcl(string destinationDirectory)
         {
             var logger = LogManager.GetLogger("file");
+            // Mono has no Windows ACLs (GetAccessControl throws PlatformNotSupportedException): the
+            // folder's own permissions decide there, as after the rule below is granted.
+            if (Type.GetType("Mono.Runtime") != null)
+            {
+                return true;
+            }
             if (UsersCanWrite(destinationDirectory))
             {
                 return true;
@@ -189,7 +201,9 @@ namespace DaldaLor.Code
 
         public static bool IsCurrentUserPortalAdmin
         {
-            get { return CurrentUserRoles.Any(x => x == "Administrator" || x == "UV-Admin" || x == "UV-SuperAdmin"); }
+            // No lambda here: the class's cached lambdas share one nested type, which also holds
+            // one over System.DirectoryServices.AccountManagement types that Mono cannot load.
+            get { return CurrentUserRoles.Contains("Administrator") || CurrentUserRoles.Contains("UV-Admin") || CurrentUserRoles.Contains("UV-SuperAdmin"); }
         }
 
         /// <summary>
@@ -204,7 +218,9 @@ namespace DaldaLor.Code
             {
                 using (var identity = WindowsIdentity.GetCurrent())
                 {
-                    if (checkCurrentRole)
+                    // Mono lacks System.DirectoryServices.AccountManagement, so there the token's
+                    // role is checked (root is in the Administrator role).
+                    if (checkCurrentRole || Type.GetType("Mono.Runtime") != null)
                     {
                         logger.Trace("_IsCurrentUserAdmin - checkCurrentRole - " + identity.Name);
                         var principal = new WindowsPrincipal(identity);
@@ -507,7 +523,7 @@ namespace DaldaLor.Code
             try
             {
                 logger.Info($"Activating engine with key [" + MaskSecret(GetDocEngineKey()) + "]");
-                if (GetDocEngine().Equals(enumEngines.ACUANT.ToString().ToUpper()))
+                if (GetDocEngine().Equals(enumEngines.Acuant.ToString().ToUpper()))
                 {
                     var engineKey = GetDocEngineKey();
                     // The key is appended to a cmd.exe command line, so shell metacharacters would

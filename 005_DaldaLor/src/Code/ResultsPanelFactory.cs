@@ -393,23 +393,23 @@ namespace DaldaLor.Code
         /// Unknown, Skipped and Caution share one colour. Attention and any unlisted value get the
         /// blue attention colour.
         /// </summary>
-        public static Color MapStatusColor(ZenvilixAuthResult result)
+        public static Color MapStatusColor(PalidinAuthResult result)
         {
             Telerik.Windows.Documents.Fixed.Model.ColorSpaces.RgbColor c;
             switch (result)
             {
-                case ZenvilixAuthResult.Passed:
+                case PalidinAuthResult.Passed:
                     c = QUATAVOUtility.Color_SUCCESS;
                     break;
-                case ZenvilixAuthResult.Failed:
+                case PalidinAuthResult.Failed:
                     c = QUATAVOUtility.Color_FAILED;
                     break;
-                case ZenvilixAuthResult.Unknown:
-                case ZenvilixAuthResult.Skipped:
-                case ZenvilixAuthResult.Caution:
+                case PalidinAuthResult.Unknown:
+                case PalidinAuthResult.Skipped:
+                case PalidinAuthResult.Caution:
                     c = QUATAVOUtility.Color_UNKNOWN;
                     break;
-                case ZenvilixAuthResult.Attention:
+                case PalidinAuthResult.Attention:
                 default:
                     c = QUATAVOUtility.Color_BlueATTENTION;
                     break;
@@ -445,7 +445,7 @@ namespace DaldaLor.Code
 
     public class ResultDataItem 
     {
-        public ZenvilixAuthResult AlertStatus { get; set; }
+        public PalidinAuthResult AlertStatus { get; set; }
         public string DisplayName { get; set; }
         public Color StatusColor { get; set; }
         public string Disposition { get; set; }

@@ -9,7 +9,7 @@ namespace DaldaLor.Code
     public class RuleOverrideResult
     {
         public List<ResultOverrideDescriptor> OVERRIDE_ATTENTIONS { get; set; }
-        public ZenvilixAuthResult OverrideResult { get; set; }
+        public PalidinAuthResult OverrideResult { get; set; }
         public string DocumentLocator { get; set; }
     }
 }

@@ -14,7 +14,6 @@ using System.Text;
 using DaldaLor.Code;
 using DaldaLor.Code.Entities;
 using DaldaLor.Code.Enterprise;
-using DaldaLor.Sentry;
 using DaldaLor.Utils;
 
 namespace DaldaLor.Code
@@ -193,7 +192,7 @@ namespace DaldaLor.Code
         /// Stores src as the current profile, copies every [SyncSetting] property from src onto
         /// every profile, then writes the whole group file.
         /// </summary>
-        internal static void Save(UVSettings src, bool isManualEdit)
+        internal static void Save(UVSettings src, bool isManualEdit = true)
         {
             // this updates the settingsFile directly, for sync to imported profiles.
             DaldaLor.Utils.SettingsManager.TOPSETTINGS.Update(DaldaLor.Utils.SettingsManager.CURRENT_PROFILE, src);
@@ -225,7 +224,7 @@ namespace DaldaLor.Code
         /// Only a manual edit stamps LastLocalEditDate, which blocks older server files from
         /// overwriting the local settings.
         /// </summary>
-        internal static void Save(UVSettingsGroup groupSettings, bool isManualEdit)
+        internal static void Save(UVSettingsGroup groupSettings, bool isManualEdit = true)
         {
             try
             {

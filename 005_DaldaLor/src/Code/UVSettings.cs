@@ -58,6 +58,35 @@ namespace DaldaLor.Code
             }
             return temp;
         }
+        public UVSettings() { }
+        /// <summary>
+        /// Builds settings from a JSON dictionary (the defaults of UVSettingMgr.Load): each key names a
+        /// property, matched without regard to case; unknown keys and null values keep the defaults.
+        /// </summary>
+        public UVSettings(Dictionary<string, object> values)
+        {
+            foreach (KeyValuePair<string, object> kv in values)
+            {
+                PropertyInfo p = GetType().GetProperty(kv.Key, BindingFlags.Instance | BindingFlags.Public | BindingFlags.IgnoreCase);
+                if (p == null || kv.Value == null)
+                {
+                    continue;
+                }
+                Type t = Nullable.GetUnderlyingType(p.PropertyType) ?? p.PropertyType;
+                if (kv.Value is ArrayList list && p.Name == nameof(CustomFields))
+                {
+                    p.SetValue(this, BuildCustomFields(list));
+                }
+                else if (kv.Value is Newtonsoft.Json.Linq.JToken token)
+                {
+                    p.SetValue(this, token.ToObject(p.PropertyType));
+                }
+                else
+                {
+                    p.SetValue(this, t.IsEnum ? Enum.ToObject(t, kv.Value) : Convert.ChangeType(kv.Value, t));
+                }
+            }
+        }
         public string SettingsFileId { get; set; }
         public DateTime? SettingsFileAssignedDate { get; set; }
         public DateTime? LastHealthCheckDate { get; set; }

@@ -43,7 +43,7 @@ namespace DaldaLor.Code
         public string DisplayName { get; set; }
         public string Description { get; set; }
         public string Value { get; set; }
-        public ZenvilixDocumentDataSource DataSource { get; set; }
+        public PalidinDocumentDataSource DataSource { get; set; }
         public BasicImage RegionImage { get; set; }
     }
 }

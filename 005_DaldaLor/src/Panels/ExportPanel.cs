@@ -29,8 +29,8 @@ namespace DaldaLor.Panels
 
         private bool hasResults;
 
-        private List<PalidinResultField> RESULT_FIELDS;
-        private IEnumerable<PalidinAlert> RESULT_ALERTS;
+        private List<ZenvilixResultField> RESULT_FIELDS;
+        private IEnumerable<ZenvilixAlert> RESULT_ALERTS;
 
         private IContainer components;
         private RadScrollablePanelContainer PanelContainer;
@@ -69,7 +69,7 @@ namespace DaldaLor.Panels
                 bool all_passed = false;
                 var skipped_alerts = RESULT_ALERTS.Where(a =>
                     a.Result == PalidinAuthResult.Skipped || a.Result == PalidinAuthResult.Unknown);
-                foreach (PalidinAlert alert in skipped_alerts)
+                foreach (ZenvilixAlert alert in skipped_alerts)
                 {
                     all_passed = true;
                 }
@@ -77,25 +77,25 @@ namespace DaldaLor.Panels
                 // Groups are added in the order passed, attention, caution, failed. Each Where
                 // enumerates RESULT_ALERTS again, and alerts with any other result get no panel.
                 var passed_alerts = RESULT_ALERTS.Where(a => a.Result == PalidinAuthResult.Passed);
-                foreach (PalidinAlert alert in passed_alerts)
+                foreach (ZenvilixAlert alert in passed_alerts)
                 {
                     pnlContentContainer.Controls.Add(CreateAuthenticationPanel(alert));
                 }
 
                 var attention_alerts = RESULT_ALERTS.Where(a => a.Result == PalidinAuthResult.Attention);
-                foreach (PalidinAlert alert in attention_alerts)
+                foreach (ZenvilixAlert alert in attention_alerts)
                 {
                     pnlContentContainer.Controls.Add(CreateAuthenticationPanel(alert));
                 }
 
                 var caution_alerts = RESULT_ALERTS.Where(a => a.Result == PalidinAuthResult.Caution);
-                foreach (PalidinAlert alert in caution_alerts)
+                foreach (ZenvilixAlert alert in caution_alerts)
                 {
                     pnlContentContainer.Controls.Add(CreateAuthenticationPanel(alert));
                 }
 
                 var failed_alerts = RESULT_ALERTS.Where(a => a.Result == PalidinAuthResult.Failed);
-                foreach (PalidinAlert alert in failed_alerts)
+                foreach (ZenvilixAlert alert in failed_alerts)
                 {
                     pnlContentContainer.Controls.Add(CreateAuthenticationPanel(alert));
                 }
@@ -113,7 +113,7 @@ namespace DaldaLor.Panels
             hasResults = true;
         }
 
-        private RadPanel CreateAuthenticationPanel(PalidinAlert alert)
+        private RadPanel CreateAuthenticationPanel(ZenvilixAlert alert)
         {
             string lineColor = alert.Result.ToString();
 

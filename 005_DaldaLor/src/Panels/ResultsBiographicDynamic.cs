@@ -14,8 +14,8 @@ namespace DaldaLor.Panels
 	{
 		private bool hasResults;
 
-		private List<PalidinResultField> RESULT_FIELDS;
-        private List<PalidinDocRegion> RESULT_REGIONS;
+		private List<ZenvilixResultField> RESULT_FIELDS;
+        private List<ZenvilixDocRegion> RESULT_REGIONS;
 
         private IContainer components;
         private RadScrollablePanelContainer PanelContainer;
@@ -110,7 +110,7 @@ namespace DaldaLor.Panels
 
             if (Program.ENGINE.EngineType == enumEngines.FensanixEngine)
             {
-                PalidinDocRegion region = RESULT_REGIONS.FirstOrDefault(r => r.Name == fName);
+                ZenvilixDocRegion region = RESULT_REGIONS.FirstOrDefault(r => r.Name == fName);
                 if (null != region)
                 {
                     controls.Add(ResultsPanelFactory.AddContentImage(new BasicImage(region.Bitmap, "White", fName), row, layoutPanel));

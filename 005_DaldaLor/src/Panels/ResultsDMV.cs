@@ -8,7 +8,6 @@ using DaldaLor.Code;
 using DaldaLor.Code.DataAccess;
 using DaldaLor.Code.DocEngines;
 using DaldaLor.Code.Entities;
-using DaldaLor.Code.Gemalto;
 using DaldaLor.Panels;
 using DaldaLor.Utils;
 
@@ -19,7 +18,7 @@ namespace DaldaLor.Panels
     {
 
         protected static NLog.Logger Logger = NLog.LogManager.GetCurrentClassLogger();
-        private IEnumerable<PalidinAlert> result_alerts;
+        private IEnumerable<ZenvilixAlert> result_alerts;
         private System.ComponentModel.IContainer components;
         private Telerik.WinControls.UI.RadScrollablePanelContainer PanelContainer;
         private Telerik.WinControls.UI.RadScrollablePanel pnlContentContainer;
@@ -60,7 +59,7 @@ namespace DaldaLor.Panels
                         {
                             PropertyInfo[] properties = profile.DriverLicenseVerificationResult.GetType().GetProperties();
                             IList<PropertyInfo> propertyInfos = profile.GetType().GetProperties().ToList();
-                            foreach (var property in properties.Reverse())
+                            foreach (var property in Enumerable.Reverse(properties))
                             {
                                 try
                                 {

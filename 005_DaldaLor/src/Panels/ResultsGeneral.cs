@@ -230,7 +230,7 @@ namespace DaldaLor.Panels
                 for (int i = 0; i < 60; i++)
                 {
                     System.Threading.Thread.Sleep(350);
-                    if (EnterpriseInfo.ZenvilixDocumentId != null && EnterpriseInfo.ZenvilixStateId != null)
+                    if (EnterpriseInfo.PalidinDocumentId != null && EnterpriseInfo.PalidinStateId != null)
                     {
                         try
                         {
@@ -241,7 +241,7 @@ namespace DaldaLor.Panels
                             {
                                 // The button is hidden when the check returns true, which means
                                 // the state code is not in the list. It is shown for listed codes.
-                                if (CheckStateDMVAvailability(EnterpriseInfo.ZenvilixStateId))
+                                if (CheckStateDMVAvailability(EnterpriseInfo.PalidinStateId))
                                 {
                                     dMVCheckBtn.Visible = false;
                                 }
@@ -352,30 +352,30 @@ namespace DaldaLor.Panels
             // here leaves the indicators as they were.
             switch (RESULTS.OverrideResult)
             {
-                case ZenvilixAuthResult.Unknown:
-                case ZenvilixAuthResult.Skipped:
-                case ZenvilixAuthResult.Caution:
+                case PalidinAuthResult.Unknown:
+                case PalidinAuthResult.Skipped:
+                case PalidinAuthResult.Caution:
                     imgAttention.Visible = false;
                     imgFailed.Visible = false;
                     imgPassed.Visible = false;
                     imgUnknown.Visible = true;
                     lblStatus.Text = "Result: Unknown Document";
                     break;
-                case ZenvilixAuthResult.Passed:
+                case PalidinAuthResult.Passed:
                     imgAttention.Visible = false;
                     imgFailed.Visible = false;
                     imgPassed.Visible = true;
                     imgUnknown.Visible = false;
                     lblStatus.Text = "Result: Passed";
                     break;
-                case ZenvilixAuthResult.Failed:
+                case PalidinAuthResult.Failed:
                     imgAttention.Visible = false;
                     imgFailed.Visible = true;
                     imgPassed.Visible = false;
                     imgUnknown.Visible = false;
                     lblStatus.Text = "Result: Failed";
                     break;
-                case ZenvilixAuthResult.Attention:
+                case PalidinAuthResult.Attention:
                     lblStatus.Text = "Result: Attention";
                     imgAttention.Visible = true;
                     imgFailed.Visible = false;
@@ -394,14 +394,14 @@ namespace DaldaLor.Panels
                 imgFailedDMV.Visible = false;
                 imgPassedDMV.Visible = true;
                 lblStatusDMV.Text = "DMV Result: Passed";
-                EnterpriseInfo.AAMVAScanResult = ZenvilixAuthResult.Passed;
+                EnterpriseInfo.AAMVAScanResult = PalidinAuthResult.Passed;
             }
             else
             {
                 imgFailedDMV.Visible = true;
                 imgPassedDMV.Visible = false;
                 lblStatusDMV.Text = "DMV Result: Failed";
-                EnterpriseInfo.AAMVAScanResult = ZenvilixAuthResult.Failed;
+                EnterpriseInfo.AAMVAScanResult = PalidinAuthResult.Failed;
             }
         }
 
@@ -603,7 +603,7 @@ namespace DaldaLor.Panels
             lblStatusDMV.Visible = true;
             // dmvResult must be assigned before ShowAttentionPanelDMV, because the indicators read
             // it. The call runs synchronously on the UI thread.
-            dmvResult = presenter.DMVApiCall(EnterpriseInfo.ZenvilixDocumentId);
+            dmvResult = presenter.DMVApiCall(EnterpriseInfo.PalidinDocumentId);
             ShowAttentionPanelDMV();
             DMVLabel.Visible = true;
             bool flag = true;

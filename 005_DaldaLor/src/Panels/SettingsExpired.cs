@@ -8,7 +8,6 @@ using Telerik.WinControls.UI;
 using Telerik.WinControls.UI.Data;
 using DaldaLor.Code;
 using DaldaLor.Code.Enums;
-using DaldaLor.Code.QUATAVOUtility;
 using DaldaLor.Utils;
 
 namespace DaldaLor.Panels

@@ -7,7 +7,6 @@ using NLog;
 using Telerik.WinControls.UI;
 using Microsoft.Win32.TaskScheduler;
 using DaldaLor.Code;
-using DaldaLor.Model;
 using DaldaLor.Presenters;
 using DaldaLor.Utils;
 using Task = System.Threading.Tasks.Task;
@@ -251,7 +250,7 @@ namespace DaldaLor.Panels
             {
                 SettingsManager.TOPSETTINGS.TransactionCount = 0;
                 SettingsManager.TOPSETTINGS.TransactionResetDate = DateTime.Now;
-                UVSettingMgr.Save(SettingsManager.SETTINGS, saveSerial: false);
+                UVSettingMgr.Save(SettingsManager.SETTINGS, isManualEdit: false);
                 this.lblXactCountStatus.Text = $"Scans : {SettingsManager.TOPSETTINGS.TransactionCount}.  Last reset date {SettingsManager.TOPSETTINGS.TransactionResetDate.GetValueOrDefault().ToShortDateString()}";
             }
             catch (Exception)

@@ -153,7 +153,7 @@ namespace DaldaLor.Panels
 
 
             // Only the two known engine types get an engine zip.
-            if (Program.ENGINE.EngineType == enumEngines.AssureID)
+            if (Program.ENGINE.EngineType == enumEngines.Acuant)
             {
                 try
                 {
@@ -161,7 +161,7 @@ namespace DaldaLor.Panels
                 }
                 catch (Exception) { }
             }
-            if (Program.ENGINE.EngineType == enumEngines.Acuant)
+            if (Program.ENGINE.EngineType == enumEngines.Drarimex)
             {
                 try
                 {
@@ -553,7 +553,7 @@ namespace DaldaLor.Panels
             // Clears an earlier copy so stale files do not end up in the new zip.
             DeleteFiles();
 
-            if (Program.ENGINE.EngineType == enumEngines.AssureID)
+            if (Program.ENGINE.EngineType == enumEngines.Acuant)
             {
                 Directory.CreateDirectory(startPath);
                 var logs = @"C:\Users\Public\Documents\My AssureID Data\logs";
@@ -572,7 +572,7 @@ namespace DaldaLor.Panels
             #region Drarimex Logs
             string startPathV = @"C:\ProgramData\Drarimex\Logs\Logs2";
 
-            if (Program.ENGINE.EngineType == enumEngines.Acuant)
+            if (Program.ENGINE.EngineType == enumEngines.Drarimex)
             {
                 DirectoryInfo di = new DirectoryInfo(startPathV);
                 if (!di.Exists)
@@ -599,7 +599,7 @@ namespace DaldaLor.Panels
         public void DeleteFiles()
         {
             #region AssureID
-            if (Program.ENGINE.EngineType == enumEngines.AssureID)
+            if (Program.ENGINE.EngineType == enumEngines.Acuant)
             {
                 string startPath = @"C:\Users\Public\Documents\My AssureID Data\Logs2";
 
@@ -611,7 +611,7 @@ namespace DaldaLor.Panels
             #endregion
 
             #region Acuant
-            else if (Program.ENGINE.EngineType == enumEngines.Acuant)
+            else if (Program.ENGINE.EngineType == enumEngines.Drarimex)
             {
                 string startPathV = @"C:\ProgramData\Drarimex\Logs\Logs2";
 

@@ -40,6 +40,51 @@ namespace DaldaLor.Properties {
                 return ((string)(this["Sentinel_Location"]));
             }
         }
+
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("https://api.example")]
+        public string EnterpriseEndpoint {
+            get {
+                return ((string)(this["EnterpriseEndpoint"]));
+            }
+        }
+
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("<SENTRY_DSN>")]
+        public string SentryDsn {
+            get {
+                return ((string)(this["SentryDsn"]));
+            }
+        }
+
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("https://logstorage.example/desktoplogs/")]
+        public string LogStorageUrl {
+            get {
+                return ((string)(this["LogStorageUrl"]));
+            }
+        }
+
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("logstorage")]
+        public string LogStorageAccount {
+            get {
+                return ((string)(this["LogStorageAccount"]));
+            }
+        }
+
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("<storage-account-key>")]
+        public string LogStorageKey {
+            get {
+                return ((string)(this["LogStorageKey"]));
+            }
+        }
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]

@@ -15,7 +15,7 @@ namespace DaldaLor.Utils
     {
         static NLog.Logger logger;
 
-        static string startPathPL = @"C:\ProgramData\ZENVILIX\LogsToAzure";
+        static string startPathPL = @"C:\ProgramData\PALIDIN\LogsToAzure";
 
         /// <summary>
         /// Removes both the zip and the staging folder so the next zip starts from an empty folder
@@ -23,13 +23,13 @@ namespace DaldaLor.Utils
         /// </summary>
         public static void DeleteLogs(Guid unitId, string machineName)
         {
-            if (File.Exists($@"C:\ProgramData\ZENVILIX\{machineName}_{unitId}_ZenvilixLogs.zip"))
+            if (File.Exists($@"C:\ProgramData\PALIDIN\{machineName}_{unitId}_ZenvilixLogs.zip"))
             {
-                File.Delete($@"C:\ProgramData\ZENVILIX\{machineName}_{unitId}_ZenvilixLogs.zip");
+                File.Delete($@"C:\ProgramData\PALIDIN\{machineName}_{unitId}_ZenvilixLogs.zip");
             }
-            if (Directory.Exists($@"C:\ProgramData\ZENVILIX\LogsToAzure"))
+            if (Directory.Exists($@"C:\ProgramData\PALIDIN\LogsToAzure"))
             {
-                DeleteDirectory($@"C:\ProgramData\ZENVILIX\LogsToAzure");
+                DeleteDirectory($@"C:\ProgramData\PALIDIN\LogsToAzure");
             }
         }
 
@@ -42,7 +42,7 @@ namespace DaldaLor.Utils
                 // the staging folder at this moment.
                 CopyFiles();
 
-                Telerik.WinControls.Zip.Extensions.ZipFile.CreateFromDirectory(startPathPL, $@"C:\ProgramData\ZENVILIX\{machineName}_{unitId}_ZenvilixLogs.zip");
+                Telerik.WinControls.Zip.Extensions.ZipFile.CreateFromDirectory(startPathPL, $@"C:\ProgramData\PALIDIN\{machineName}_{unitId}_ZenvilixLogs.zip");
             }
             catch (Exception e)
             {
@@ -54,16 +54,16 @@ namespace DaldaLor.Utils
         {
             logger = LogManager.GetLogger("file");
             
-            string copyDestination = @"C:\ProgramData\ZENVILIX\LogsToAzure";
+            string copyDestination = @"C:\ProgramData\PALIDIN\LogsToAzure";
             Directory.CreateDirectory(copyDestination);
 
-            string tracePath = @"C:\ProgramData\ZENVILIX\logs\Trace.txt";
-            string warnPath = @"C:\ProgramData\ZENVILIX\logs\Warn.txt";
-            string infoPath = @"C:\ProgramData\ZENVILIX\logs\Info.txt";
-            string middlewarePath = @"C:\ProgramData\ZENVILIX\logs\MiddleWareLog.txt";
-            string debugPath = @"C:\ProgramData\ZENVILIX\logs\Debug.txt";
-            string errorPath = @"C:\ProgramData\ZENVILIX\logs\Error.txt";
-            string fatalPath = @"C:\ProgramData\ZENVILIX\logs\Fatal.txt";
+            string tracePath = @"C:\ProgramData\PALIDIN\logs\Trace.txt";
+            string warnPath = @"C:\ProgramData\PALIDIN\logs\Warn.txt";
+            string infoPath = @"C:\ProgramData\PALIDIN\logs\Info.txt";
+            string middlewarePath = @"C:\ProgramData\PALIDIN\logs\MiddleWareLog.txt";
+            string debugPath = @"C:\ProgramData\PALIDIN\logs\Debug.txt";
+            string errorPath = @"C:\ProgramData\PALIDIN\logs\Error.txt";
+            string fatalPath = @"C:\ProgramData\PALIDIN\logs\Fatal.txt";
 
             // One try covers all copies, so the first missing or already-present file stops the
             // rest; the zip then holds only the files copied before it.
@@ -92,7 +92,7 @@ namespace DaldaLor.Utils
             {
                 logger.Trace("Entered UploadLogs");
 
-                var connstr = new StorageSharedKeyCredential("logstorage", "<storage-account-key>");
+                var connstr = new StorageSharedKeyCredential(Properties.Settings.Default.LogStorageAccount, Properties.Settings.Default.LogStorageKey);
 
                 // With initial and maximum transfer size both 4 MB, a zip up to 4 MB goes in a
                 // single request and a larger one is sent in 4 MB blocks.
@@ -111,10 +111,10 @@ namespace DaldaLor.Utils
                 logger.Trace("UploadLogs - DeletedLogs finished");
                 ZipLogs(unitId, machineName);
                 logger.Trace("UploadLogs - ZipLogs finished");
-                var blobClient = new BlobClient(new Uri("https://logstorage.example/desktoplogs/" + machineName + "_" + unitId + "_ZenvilixLogs.zip"), connstr);
+                var blobClient = new BlobClient(new Uri(Properties.Settings.Default.LogStorageUrl + machineName + "_" + unitId + "_ZenvilixLogs.zip"), connstr);
                 // If zipping failed, ZipLogs only logs it, so this read throws and the outer catch
                 // ends the upload with a warning.
-                using (var stream = new MemoryStream(File.ReadAllBytes($@"C:\ProgramData\ZENVILIX\{machineName}_{unitId}_ZenvilixLogs.zip")))
+                using (var stream = new MemoryStream(File.ReadAllBytes($@"C:\ProgramData\PALIDIN\{machineName}_{unitId}_ZenvilixLogs.zip")))
                 {
                     blobClient.Upload(stream, options);
                 }
@@ -155,7 +155,7 @@ namespace DaldaLor.Utils
 
         public static void DeleteOneWeekOldLogs()
         {
-            foreach (string file in Directory.GetFiles(@"C:\ProgramData\ZENVILIX\Logs"))
+            foreach (string file in Directory.GetFiles(@"C:\ProgramData\PALIDIN\Logs"))
             {
                 FileInfo fi = new FileInfo(file);
                 // Uses last access time, not write time, so a log read in the past week is kept.

@@ -9,7 +9,6 @@ using static DaldaLor.Utils.SettingsManager;
 using Environment = System.Environment;
 using System.Text;
 using Newtonsoft.Json;
-using KeyStrings = DaldaLor.Code.KeyStrings;
 namespace DaldaLor.Utils
 {
     /// <summary>
@@ -61,7 +60,7 @@ namespace DaldaLor.Utils
         /// <summary>
         /// Never throws: any read or parse failure yields a base-edition model with no tenant id.
         /// </summary>
-        public static TenantDetails GetZENVILIXTenantDetails()
+        public static TenantDetails GetPALIDINTenantDetails()
         {
             TenantDetails model = new TenantDetails();
             Logger logger = LogManager.GetLogger("file");
@@ -80,7 +79,7 @@ namespace DaldaLor.Utils
                             && model.EnterpriseEndpoint != "https://api.example"
                             && model.EnterpriseEndpoint != "https://dataapi-test-us.example"))
                         {
-                            model.EnterpriseEndpoint = "https://api.example";
+                            model.EnterpriseEndpoint = Properties.Settings.Default.EnterpriseEndpoint;
                             logger.Trace("Endpoint updated");
                         }
 
@@ -114,14 +113,14 @@ namespace DaldaLor.Utils
         /// </summary>
         public static bool RepairEEZENVILIXTenantDetails(Guid tenantId)
         {
-            TenantDetails model = GetZENVILIXTenantDetails();
+            TenantDetails model = GetPALIDINTenantDetails();
             model.TenantId = tenantId;
             model.Edition = KeyStrings.ENTERPRISE_EDITION;
             return WriteTenantFile(model);
         }
 
         /// <summary>
-        /// Unlike SaveZENVILIXTenantDetails this does not catch, so write failures reach the caller;
+        /// Unlike SavePALIDINTenantDetails this does not catch, so write failures reach the caller;
         /// it returns true only on success.
         /// </summary>
         public static bool WriteTenantFile(TenantDetails model)
@@ -142,7 +141,7 @@ namespace DaldaLor.Utils
         /// <summary>
         /// Same write as WriteTenantFile but logs and returns false instead of throwing.
         /// </summary>
-        public static bool SaveZENVILIXTenantDetails(TenantDetails model, Logger logger)
+        public static bool SavePALIDINTenantDetails(TenantDetails model, Logger logger)
         {
             try
             {

@@ -1,6 +1,5 @@
 using System;
 using System.Net.Http;
-using DaldaLor.Code.Contracts;
 using DaldaLor.Utils;
 
 namespace DaldaLor.Code.DataAccess

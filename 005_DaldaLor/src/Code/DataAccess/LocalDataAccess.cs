@@ -110,7 +110,7 @@ namespace DaldaLor.Code.DataAccess
                 // Filtering happens in memory after every document is loaded, so the cost grows
                 // with the size of the history.
                 var docs = col.FindAll()
-                    .Where(d => Program.ENGINE.DocumentSettingsBehaviors.PassesFilters(d.TransactionDate, Program.ENGINE.MapResultCodeToPalidin(d.Result), template.Filters, start, end))
+                    .Where(d => Program.ENGINE.DocumentSettingsBehaviors.PassesFilters(d.TransactionDate, Program.ENGINE.MapResultCodeToZenvilix(d.Result), template.Filters, start, end))
                     .ToList();
 
                 return docs;

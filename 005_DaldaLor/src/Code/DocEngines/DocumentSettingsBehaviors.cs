@@ -9,10 +9,10 @@ namespace DaldaLor.Code.DocEngines
     public abstract class DocumentSettingsBehaviors
     {
         public abstract List<ZenvilixAlert> ApplyDocumentStatusRules_AttentionSuppression(IEnumerable<ZenvilixAlert> DocumentAlerts, DateTime? DocumentExpirationDate);
-        public abstract RuleOverrideResult ApplyDocumentStatusRules_OverrideResultCode(string DocumentId, IEnumerable<ZenvilixAlert> DocumentAlerts, ZenvilixAuthResult Result, DateTime? DocumentExpirationDate, DateTime? DocumentDOB);
-        public abstract bool PassesFilters(DateTime ScanDate, ZenvilixAuthResult Result, EnumSettingsFilters filters, DateTime? periodStart, DateTime? periodEnd);
-        public abstract bool ShouldTakeReport(DateTime ScanDate, ZenvilixAuthResult Result, bool reportAutoCollect, EnumSettingsFilters reportFilters);
-        public abstract bool ShouldTakeSample(DateTime ScanDate, ZenvilixAuthResult Result, bool sampleAutoCollect, EnumSettingsFilters reportFilters);
+        public abstract RuleOverrideResult ApplyDocumentStatusRules_OverrideResultCode(string DocumentId, IEnumerable<ZenvilixAlert> DocumentAlerts, PalidinAuthResult Result, DateTime? DocumentExpirationDate, DateTime? DocumentDOB);
+        public abstract bool PassesFilters(DateTime ScanDate, PalidinAuthResult Result, EnumSettingsFilters filters, DateTime? periodStart, DateTime? periodEnd);
+        public abstract bool ShouldTakeReport(DateTime ScanDate, PalidinAuthResult Result, bool reportAutoCollect, EnumSettingsFilters reportFilters);
+        public abstract bool ShouldTakeSample(DateTime ScanDate, PalidinAuthResult Result, bool sampleAutoCollect, EnumSettingsFilters reportFilters);
         /// <summary>
         /// Joins the convention parts with "_" and appends the extension. A part that names an
         /// engine field is replaced by its value; any other part is used literally.
@@ -66,22 +66,22 @@ namespace DaldaLor.Code.DocEngines
         /// <summary>
         /// UnClassified, Generic and any unlisted filter all map to Unknown.
         /// </summary>
-        private static ZenvilixAuthResult OverrideAuthResultByFilter(EnumSettingsFilters filter)
+        private static PalidinAuthResult OverrideAuthResultByFilter(EnumSettingsFilters filter)
         {
             switch (filter)
             {
                 case EnumSettingsFilters.UnClassified:
-                    return ZenvilixAuthResult.Unknown;
+                    return PalidinAuthResult.Unknown;
                 case EnumSettingsFilters.Generic:
-                    return ZenvilixAuthResult.Unknown;
+                    return PalidinAuthResult.Unknown;
                 case EnumSettingsFilters.FailedResult:
-                    return ZenvilixAuthResult.Failed;
+                    return PalidinAuthResult.Failed;
                 case EnumSettingsFilters.AttentionResult:
-                    return ZenvilixAuthResult.Attention;
+                    return PalidinAuthResult.Attention;
                 case EnumSettingsFilters.PassResult:
-                    return ZenvilixAuthResult.Passed;
+                    return PalidinAuthResult.Passed;
                 default:
-                    return ZenvilixAuthResult.Unknown;
+                    return PalidinAuthResult.Unknown;
             }
         }
     }

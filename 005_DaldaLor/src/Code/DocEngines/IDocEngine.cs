@@ -92,14 +92,14 @@ namespace DaldaLor.Code.DocEngines
         public abstract void SetupEngineSession();
 
         public abstract void ClearCompletedDocument();
-        public abstract ZenvilixDocumentDataSource MapDocumentRegionSourceToZenvilix(int sourceCode);
+        public abstract PalidinDocumentDataSource MapDocumentRegionSourceToZenvilix(int sourceCode);
         /// <summary>
-        /// Two overloads map integer and string engine results to the shared ZenvilixAuthResult, so
+        /// Two overloads map integer and string engine results to the shared PalidinAuthResult, so
         /// callers compare outcomes without knowing the engine.
         /// </summary>
-        public abstract ZenvilixAuthResult MapResultCodeToZenvilix(int engineResult);
-        public abstract ZenvilixAuthResult MapResultCodeToZenvilixAlerts(int engineResult);
-        public abstract ZenvilixAuthResult MapResultCodeToZenvilix(string strResult);
+        public abstract PalidinAuthResult MapResultCodeToZenvilix(int engineResult);
+        public abstract PalidinAuthResult MapResultCodeToZenvilixAlerts(int engineResult);
+        public abstract PalidinAuthResult MapResultCodeToZenvilix(string strResult);
         /// <summary>
         /// The logger is passed in so key lookup failures land in the caller's log.
         /// </summary>

@@ -74,7 +74,7 @@ namespace DaldaLor.Code.DocEngines
         public string Disposition { get; set; }
         public string Information { get; set; }
         public string Actions { get; set; }
-        public ZenvilixAuthResult Result { get; set; }
+        public PalidinAuthResult Result { get; set; }
         public BasicImage ReferenceImage { get; set; }
     }
 }

@@ -167,7 +167,7 @@ namespace DaldaLor.Code.DocEngines
         /// <summary>
         /// The value to overridden
         /// </summary>
-        public ZenvilixAuthResult Result { get; set; }
+        public PalidinAuthResult Result { get; set; }
 
         /// <summary>
         /// Name of the Zenvilix alert ("Expired ID")

@@ -16,7 +16,6 @@ using System.Windows.Interop;
 using System.Windows.Media.Imaging;
 using System.IO;
 using Telerik.Windows.Documents.Fixed.FormatProviders.Pdf;
-using QUATAVOUtility = DaldaLor.Code.DocEngines.QUATAVOUtility;
 using Bitmap = System.Drawing.Bitmap;
 using System.Security.Principal;
 using DaldaLor.Utils;

@@ -9,7 +9,6 @@ using DaldaLor.Code.DocEngines.Drarimex;
 using DaldaLor.Code.Entities;
 using DaldaLor.Code.Enterprise;
 using DaldaLor.Code.Enums;
-using DaldaLor.Data;
 using DaldaLor.Utils;
 
 namespace DaldaLor.Code.Entities
@@ -318,7 +317,7 @@ namespace DaldaLor.Code.Entities
         public string DocumentLocator { get; set; }
         public string TransactionTypeName { get; set; }
         public string TransactionSource { get; set; }
-        public Guid? ZenvilixDocumentId { get; set; }
+        public Guid? PalidinDocumentId { get; set; }
         public string DocumentTypeName { get; set; }
         public string DocumentTypeIssue { get; set; }
     }

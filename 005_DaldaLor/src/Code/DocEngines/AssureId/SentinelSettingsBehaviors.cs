@@ -31,7 +31,7 @@ namespace DaldaLor.Code.DocEngines.AssureId
                 {
                     if (s.ExpiredIdAcceptRange != null)
                     {
-                        var cutoff = QUATAVOUtility.CalcCutoffDate((DateRangeType)s.ExpiredIdAcceptRangeType, (-1 * (int)s.ExpiredIdAcceptRange));
+                        var cutoff = QUATAVOUtility.CalcCutoffDate((EnumRangeType)s.ExpiredIdAcceptRangeType, (-1 * (int)s.ExpiredIdAcceptRange));
 
                         if (DocumentExpirationDate.HasValue)
                         {
@@ -62,16 +62,16 @@ namespace DaldaLor.Code.DocEngines.AssureId
         /// Applies any result-based override rules from <see cref="UVSettings"/> to the document result creating a final <see cref="RuleOverrideResult"/> to display to the user
         /// <para>Based on the <paramref name="DocumentId"/> <seealso cref="QUATAVOUtility.GenerateDocumentLocator(string)"/></para>
         /// </summary>
-        public override RuleOverrideResult ApplyDocumentStatusRules_OverrideResultCode(string DocumentId, IEnumerable<ZenvilixAlert> DocumentAlerts, ZenvilixAuthResult Result, DateTime? DocumentExpirationDate, DateTime? DocumentDOB)
+        public override RuleOverrideResult ApplyDocumentStatusRules_OverrideResultCode(string DocumentId, IEnumerable<ZenvilixAlert> DocumentAlerts, PalidinAuthResult Result, DateTime? DocumentExpirationDate, DateTime? DocumentDOB)
         {
             var locator = QUATAVOUtility.GenerateDocumentLocator(DocumentId.ToUpper());
 
-            if (Result == ZenvilixAuthResult.Unknown)
+            if (Result == PalidinAuthResult.Unknown)
             {
                 return new RuleOverrideResult()
                 {
                     DocumentLocator = locator,
-                    OverrideResult = ZenvilixAuthResult.Unknown,
+                    OverrideResult = PalidinAuthResult.Unknown,
                     OVERRIDE_ATTENTIONS = new List<ResultOverrideDescriptor>()
                 };
             }
@@ -84,7 +84,7 @@ namespace DaldaLor.Code.DocEngines.AssureId
             //EXPIRING ID
             if (s.ReportExpiringId)
             {
-                var cutoff = QUATAVOUtility.CalcCutoffDate((DateRangeType)s.ExpiringIdReportRangeType, s.ExpiringIdReportRange.GetValueOrDefault(0));
+                var cutoff = QUATAVOUtility.CalcCutoffDate((EnumRangeType)s.ExpiringIdReportRangeType, s.ExpiringIdReportRange.GetValueOrDefault(0));
 
                 if (DocumentExpirationDate != null && DocumentExpirationDate.Value > DateTime.Now)
                 {
@@ -97,7 +97,7 @@ namespace DaldaLor.Code.DocEngines.AssureId
                             Result = OverrideAuthResultByFilter(SettingsManager.SETTINGS.ExpiringIdReportStatusValue),
                             Name = "Id Expires Soon",
                             Disposition = "ID is expiring soon.",
-                            Description = $"The ID is expiring within {s.ExpiringIdReportRange.GetValueOrDefault(0)} {(DateRangeType)s.ExpiringIdReportRangeType}",
+                            Description = $"The ID is expiring within {s.ExpiringIdReportRange.GetValueOrDefault(0)} {(EnumRangeType)s.ExpiringIdReportRangeType}",
                             isOverride = true
                         });
                     }
@@ -123,15 +123,15 @@ namespace DaldaLor.Code.DocEngines.AssureId
 
             switch (Result)
             {
-                case ZenvilixAuthResult.Attention:
+                case PalidinAuthResult.Attention:
 
                     var suppressed = ApplyDocumentStatusRules_AttentionSuppression(DocumentAlerts, DocumentExpirationDate);
 
-                    var attentions = DocumentAlerts.Where(a => a.Result == ZenvilixAuthResult.Attention);
+                    var attentions = DocumentAlerts.Where(a => a.Result == PalidinAuthResult.Attention);
 
                     if (suppressed.Count == attentions.Count())
                     {
-                        Result = ZenvilixAuthResult.Passed;
+                        Result = PalidinAuthResult.Passed;
                     }
                     else
                     {
@@ -153,8 +153,8 @@ namespace DaldaLor.Code.DocEngines.AssureId
                         }
                     }
                     break;
-                case ZenvilixAuthResult.Failed:
-                    var failed = DocumentAlerts.Where(a => a.Result == ZenvilixAuthResult.Failed);
+                case PalidinAuthResult.Failed:
+                    var failed = DocumentAlerts.Where(a => a.Result == PalidinAuthResult.Failed);
 
                     filteredAlerts.Add(
                         new ResultOverrideDescriptor()
@@ -175,16 +175,16 @@ namespace DaldaLor.Code.DocEngines.AssureId
 
             //Determine Failed Alert
 
-            if (filteredAlerts.Any(p => p.Result == ZenvilixAuthResult.Failed))
+            if (filteredAlerts.Any(p => p.Result == PalidinAuthResult.Failed))
             {
                 ret = new RuleOverrideResult()
                 {
                     DocumentLocator = locator,
-                    OverrideResult = ZenvilixAuthResult.Failed,
+                    OverrideResult = PalidinAuthResult.Failed,
                     OVERRIDE_ATTENTIONS = filteredAlerts.ToList()
                 };
             }
-            else if (filteredAlerts.Any(p => p.Result == ZenvilixAuthResult.Attention))
+            else if (filteredAlerts.Any(p => p.Result == PalidinAuthResult.Attention))
             {
                 //Determine if we have to convert the Attention to a Pass or Fail
                 if (s.ReportAttentionResultsAsPassOrFail == EnumStatusSetting.Fail)
@@ -192,7 +192,7 @@ namespace DaldaLor.Code.DocEngines.AssureId
                     ret = new RuleOverrideResult()
                     {
                         DocumentLocator = locator,
-                        OverrideResult = ZenvilixAuthResult.Failed,
+                        OverrideResult = PalidinAuthResult.Failed,
                         OVERRIDE_ATTENTIONS = filteredAlerts.ToList()
                     };
                 }
@@ -201,7 +201,7 @@ namespace DaldaLor.Code.DocEngines.AssureId
                     ret = new RuleOverrideResult()
                     {
                         DocumentLocator = locator,
-                        OverrideResult = ZenvilixAuthResult.Passed,
+                        OverrideResult = PalidinAuthResult.Passed,
                         OVERRIDE_ATTENTIONS = new List<ResultOverrideDescriptor>()
                     };
                 }
@@ -210,7 +210,7 @@ namespace DaldaLor.Code.DocEngines.AssureId
                     ret = new RuleOverrideResult()
                     {
                         DocumentLocator = locator,
-                        OverrideResult = ZenvilixAuthResult.Attention,
+                        OverrideResult = PalidinAuthResult.Attention,
                         OVERRIDE_ATTENTIONS = filteredAlerts.ToList()
                     };
                 }
@@ -220,16 +220,16 @@ namespace DaldaLor.Code.DocEngines.AssureId
                 ret = new RuleOverrideResult()
                 {
                     DocumentLocator = locator,
-                    OverrideResult = ZenvilixAuthResult.Passed,
+                    OverrideResult = PalidinAuthResult.Passed,
                     OVERRIDE_ATTENTIONS = new List<ResultOverrideDescriptor>()
                 };
             }
 
 
 
-            var alerts = DocumentAlerts.Where(a => a.Result != ZenvilixAuthResult.Passed).Select(a => new ResultOverrideDescriptor()
+            var alerts = DocumentAlerts.Where(a => a.Result != PalidinAuthResult.Passed).Select(a => new ResultOverrideDescriptor()
             {
-                Result = Program.ENGINE.MapResultCodeToZenvilix(((int)a.Result)),
+                Result = a.Result,
                 Name = a.DisplayName,
                 Disposition = a.Disposition,
                 Description = a.Description,
@@ -237,7 +237,7 @@ namespace DaldaLor.Code.DocEngines.AssureId
             });
 
             ret.OVERRIDE_ATTENTIONS.AddRange(alerts);
-            var finalList = ret.OVERRIDE_ATTENTIONS.GroupBy(a => new h<string, string>(a.Name, a.Disposition)).Select(g => { return g.FirstOrDefault(); }).ToList();
+            var finalList = ret.OVERRIDE_ATTENTIONS.GroupBy(a => new Tuple<string, string>(a.Name, a.Disposition)).Select(g => { return g.FirstOrDefault(); }).ToList();
 
             ret.OVERRIDE_ATTENTIONS = finalList;
 
@@ -250,7 +250,7 @@ namespace DaldaLor.Code.DocEngines.AssureId
 
         #region Auditing
 
-        public override bool PassesFilters(DateTime scanDate, ZenvilixAuthResult result, EnumSettingsFilters filters, DateTime? pStart, DateTime? pEnd)
+        public override bool PassesFilters(DateTime scanDate, PalidinAuthResult result, EnumSettingsFilters filters, DateTime? pStart, DateTime? pEnd)
         {
             
             if (pEnd.HasValue || pStart.HasValue)
@@ -273,19 +273,19 @@ namespace DaldaLor.Code.DocEngines.AssureId
             if (filters == EnumSettingsFilters.None)
                 return true;
 
-            if (result == ZenvilixAuthResult.Passed && filters.HasFlag(EnumSettingsFilters.PassResult))
+            if (result == PalidinAuthResult.Passed && filters.HasFlag(EnumSettingsFilters.PassResult))
                 return true;
-            else if (result == ZenvilixAuthResult.Attention && filters.HasFlag(EnumSettingsFilters.AttentionResult))
+            else if (result == PalidinAuthResult.Attention && filters.HasFlag(EnumSettingsFilters.AttentionResult))
                 return true;
-            else if (result == ZenvilixAuthResult.Failed && filters.HasFlag(EnumSettingsFilters.FailedResult))
+            else if (result == PalidinAuthResult.Failed && filters.HasFlag(EnumSettingsFilters.FailedResult))
                 return true;
-            else if (result == ZenvilixAuthResult.Unknown && filters.HasFlag(EnumSettingsFilters.UnClassified))
+            else if (result == PalidinAuthResult.Unknown && filters.HasFlag(EnumSettingsFilters.UnClassified))
                 return true;
 
             return false;
         }
 
-        public override bool ShouldTakeReport(DateTime scanDate, ZenvilixAuthResult result, bool reportAutoCollect, EnumSettingsFilters reportFilters)
+        public override bool ShouldTakeReport(DateTime scanDate, PalidinAuthResult result, bool reportAutoCollect, EnumSettingsFilters reportFilters)
         {
             if (!reportAutoCollect)
                 return false;
@@ -294,7 +294,7 @@ namespace DaldaLor.Code.DocEngines.AssureId
                                                 
         }
 
-        public override bool ShouldTakeSample(DateTime scanDate, ZenvilixAuthResult result, bool sampleAutoCollect, EnumSettingsFilters sampleFilters)
+        public override bool ShouldTakeSample(DateTime scanDate, PalidinAuthResult result, bool sampleAutoCollect, EnumSettingsFilters sampleFilters)
         {
             if (!sampleAutoCollect)
                 return false;
@@ -303,22 +303,22 @@ namespace DaldaLor.Code.DocEngines.AssureId
 
         }
 
-        private static ZenvilixAuthResult OverrideAuthResultByFilter(EnumSettingsFilters V)
+        private static PalidinAuthResult OverrideAuthResultByFilter(EnumSettingsFilters V)
         {
             switch (V)
             {
                 case DaldaLor.Code.Enums.EnumSettingsFilters.UnClassified:
-                    return ZenvilixAuthResult.Unknown;
+                    return PalidinAuthResult.Unknown;
                 case DaldaLor.Code.Enums.EnumSettingsFilters.Generic:
-                    return ZenvilixAuthResult.Unknown;
+                    return PalidinAuthResult.Unknown;
                 case DaldaLor.Code.Enums.EnumSettingsFilters.FailedResult:
-                    return ZenvilixAuthResult.Failed;
+                    return PalidinAuthResult.Failed;
                 case DaldaLor.Code.Enums.EnumSettingsFilters.AttentionResult:
-                    return ZenvilixAuthResult.Attention;
+                    return PalidinAuthResult.Attention;
                 case DaldaLor.Code.Enums.EnumSettingsFilters.PassResult:
-                    return ZenvilixAuthResult.Passed;
+                    return PalidinAuthResult.Passed;
                 default:
-                    return ZenvilixAuthResult.Unknown;
+                    return PalidinAuthResult.Unknown;
             }
         }
 

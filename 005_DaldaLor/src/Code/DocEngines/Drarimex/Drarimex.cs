@@ -197,7 +197,7 @@ namespace DaldaLor.Code.DocEngines.Drarimex
             MAIN.ShowStatusBarMessage(string.Empty);
             MAIN.ShowMainFormMessage("Processing Complete.");
 
-            if (SettingsManager.SETTINGS.EnablePopup && SettingsManager.SETTINGS.PopupEventTrigger == EnumEventSetting.Classified)
+            if (SettingsManager.SETTINGS.EnablePopup && SettingsManager.SETTINGS.PopupEventTrigger == EnumEventSetting.Completed)
             {
                 MAIN.Restore();
             }

@@ -1,7 +1,6 @@
 using Engine.SDK.UnifiedIdentificationDocument;
 using Engine.SDK.UnifiedIdentificationDocument.Classes;
 using Engine.SDK.UnifiedIdentificationDocument.Classes.Tests;
-using Engine.SDK.UnifiedIdentificationDocument.Engines.Drarimex;
 using Engine.SDK.UnifiedIdentificationDocument.Enums;
 using System;
 using System.Collections.Generic;
@@ -37,11 +36,11 @@ namespace DaldaLor.Code.DocEngines.Drarimex
             // document status rules may replace. Expiry date and birth date both come from the
             // Document source only.
             return Program.ENGINE.DocumentSettingsBehaviors.ApplyDocumentStatusRules_OverrideResultCode(
-                scanId: D.ScanDetails.ScanID.ToString(),
-                alerts: D.GetAllAlerts(),
-                DefaultResultcode: Program.ENGINE.MapResultCodeToZenvilix((int) D.Result),
-                expirationDate: GetExpirationDateBySource(D, Engine.SDK.UnifiedIdentificationDocument.Enums.DataSource.Document),
-                dob: D.GetDOBBySource(Engine.SDK.UnifiedIdentificationDocument.Enums.DataSource.Document)
+                DocumentId: D.ScanDetails.ScanID.ToString(),
+                DocumentAlerts: D.GetAllAlerts(),
+                Result: Program.ENGINE.MapResultCodeToZenvilix((int) D.Result),
+                DocumentExpirationDate: GetExpirationDateBySource(D, Engine.SDK.UnifiedIdentificationDocument.Enums.DataSource.Document),
+                DocumentDOB: D.GetDOBBySource(Engine.SDK.UnifiedIdentificationDocument.Enums.DataSource.Document)
                 ) ; 
            
         }
@@ -61,16 +60,16 @@ namespace DaldaLor.Code.DocEngines.Drarimex
             }
             // The mapped code is passed as the default, so the rules start from the SDK's own
             // verdict.
-            ZenvilixAuthResult newCode = Program.ENGINE.MapResultCodeToZenvilix((int) D.Result);
+            PalidinAuthResult newCode = Program.ENGINE.MapResultCodeToZenvilix((int) D.Result);
 
             // Arguments and sources match OverriddenResult, so both methods give the same result
             // for the same document.
             return Program.ENGINE.DocumentSettingsBehaviors.ApplyDocumentStatusRules_OverrideResultCode(
-                scanId: D.ScanDetails.ScanID.ToString(),
-                alerts: D.GetAllAlerts(),
-                DefaultResultcode: newCode,
-                expirationDate: GetExpirationDateBySource(D, Engine.SDK.UnifiedIdentificationDocument.Enums.DataSource.Document),
-                dob: D.GetDOBBySource(Engine.SDK.UnifiedIdentificationDocument.Enums.DataSource.Document)
+                DocumentId: D.ScanDetails.ScanID.ToString(),
+                DocumentAlerts: D.GetAllAlerts(),
+                Result: newCode,
+                DocumentExpirationDate: GetExpirationDateBySource(D, Engine.SDK.UnifiedIdentificationDocument.Enums.DataSource.Document),
+                DocumentDOB: D.GetDOBBySource(Engine.SDK.UnifiedIdentificationDocument.Enums.DataSource.Document)
                 );
         }
 

@@ -44,7 +44,7 @@ namespace DaldaLor.Code.DocEngines.Drarimex
                     Id = null,
                     Information = "Verified that the document expiration date does not occur before the current date.",
                     Name = "Document Expired",
-                    Result = ZenvilixAuthResult.Attention
+                    Result = PalidinAuthResult.Attention
                 };
 
                 // Document has expired.
@@ -99,21 +99,21 @@ namespace DaldaLor.Code.DocEngines.Drarimex
         /// <returns></returns>
         public override RuleOverrideResult ApplyDocumentStatusRules_OverrideResultCode(string DocumentId,
             IEnumerable<ZenvilixAlert> DocumentAlerts,
-            ZenvilixAuthResult Result,
+            PalidinAuthResult Result,
             DateTime? DocumentExpirationDate,
             DateTime? DocumentDOB)
         {
                 // ToUpper throws if DocumentId is null, so callers must always pass an id.
                 string documentLocator = QUATAVOUtility.GenerateDocumentLocator(DocumentId.ToUpper());
                 // We cannot override result if it's unknown
-                if (Result == ZenvilixAuthResult.Unknown)
+                if (Result == PalidinAuthResult.Unknown)
                 {
                     // An Unknown result goes back as it is, with an empty list, and no settings
                     // rules are applied to it.
                     return new RuleOverrideResult
                     {
                         DocumentLocator = documentLocator,
-                        OverrideResult = ZenvilixAuthResult.Unknown,
+                        OverrideResult = PalidinAuthResult.Unknown,
                         OVERRIDE_ATTENTIONS = new List<ResultOverrideDescriptor>()
                     };
                 }
@@ -199,14 +199,14 @@ namespace DaldaLor.Code.DocEngines.Drarimex
 
                 // The engine result is only the starting point. Expiry handling and alert
                 // suppression below may change it.
-                ZenvilixAuthResult FINAL_RESULT = Result;
+                PalidinAuthResult FINAL_RESULT = Result;
 
                 // Document has expired, but isn't flagged as failed via expiration.
-                if (Program.ENGINE.ValidateExpDate() && FINAL_RESULT != ZenvilixAuthResult.Failed)
+                if (Program.ENGINE.ValidateExpDate() && FINAL_RESULT != PalidinAuthResult.Failed)
                 {
                     // Any expiry the engine reports turns a non-failed result into Attention
                     // before suppression is applied.
-                    FINAL_RESULT = ZenvilixAuthResult.Attention;
+                    FINAL_RESULT = PalidinAuthResult.Attention;
 
                     if (DaldaLor.Utils.SettingsManager.SETTINGS.AcceptExpiredId)
                     {
@@ -225,7 +225,7 @@ namespace DaldaLor.Code.DocEngines.Drarimex
                                     Description = "Checked if the document is expired.",
                                     Disposition = "The document has expired",
                                     Name = "Document Expired",
-                                    Result = ZenvilixAuthResult.Attention,
+                                    Result = PalidinAuthResult.Attention,
                                     isOverride = false
                                 });
                             }
@@ -237,7 +237,7 @@ namespace DaldaLor.Code.DocEngines.Drarimex
                                     Description = "Checked if the document is expired.",
                                     Disposition = "The document has expired",
                                     Name = "Document Expired",
-                                    Result = ZenvilixAuthResult.Passed,
+                                    Result = PalidinAuthResult.Passed,
                                     isOverride = false
                                 });
                             }
@@ -247,17 +247,17 @@ namespace DaldaLor.Code.DocEngines.Drarimex
 
                 // Attention becomes Passed only when the number of suppressed alerts equals the
                 // number of raw attention alerts. Otherwise only the unsuppressed ones are listed.
-                if (FINAL_RESULT == ZenvilixAuthResult.Attention)
+                if (FINAL_RESULT == PalidinAuthResult.Attention)
                 {
                     // Calculate alerts returned from drarimex
                     List<ZenvilixAlert> supAlerts = ApplyDocumentStatusRules_AttentionSuppression(DocumentAlerts, DocumentExpirationDate);
                     // The query is deferred and enumerated again by Count and by foreach.
-                    IEnumerable<ZenvilixAlert> rawAlerts = DocumentAlerts.Where(a => a.Result == ZenvilixAuthResult.Attention);
+                    IEnumerable<ZenvilixAlert> rawAlerts = DocumentAlerts.Where(a => a.Result == PalidinAuthResult.Attention);
 
                     // Only counts are compared here, not which alerts they are.
                     if (supAlerts.Count == rawAlerts.Count())
                     {
-                        FINAL_RESULT = ZenvilixAuthResult.Passed;
+                        FINAL_RESULT = PalidinAuthResult.Passed;
                     }
                     else
                     {
@@ -279,11 +279,11 @@ namespace DaldaLor.Code.DocEngines.Drarimex
                         }
                     }
                 }
-                else if (FINAL_RESULT == ZenvilixAuthResult.Failed)
+                else if (FINAL_RESULT == PalidinAuthResult.Failed)
                 {
                     // Only the first failed alert is described. If the engine lists none, the
                     // descriptor fields stay null.
-                    IEnumerable<ZenvilixAlert> faAlerts = DocumentAlerts.Where(a => a.Result == ZenvilixAuthResult.Failed);
+                    IEnumerable<ZenvilixAlert> faAlerts = DocumentAlerts.Where(a => a.Result == PalidinAuthResult.Failed);
 
                     OVERRIDE_ATTENTIONS.Add(new ResultOverrideDescriptor
                     {
@@ -299,16 +299,16 @@ namespace DaldaLor.Code.DocEngines.Drarimex
 
                 // Any Failed entry wins outright. The attention-as-pass-or-fail setting only
                 // applies when the worst entry is Attention.
-                if (OVERRIDE_ATTENTIONS.Any(p => p.Result == ZenvilixAuthResult.Failed))
+                if (OVERRIDE_ATTENTIONS.Any(p => p.Result == PalidinAuthResult.Failed))
                 {
                     returnObj = new RuleOverrideResult
                     {
                         DocumentLocator = documentLocator,
-                        OverrideResult = ZenvilixAuthResult.Failed,
+                        OverrideResult = PalidinAuthResult.Failed,
                         OVERRIDE_ATTENTIONS = OVERRIDE_ATTENTIONS.ToList()
                     };
                 }
-                else if (OVERRIDE_ATTENTIONS.Any(p => p.Result == ZenvilixAuthResult.Attention))
+                else if (OVERRIDE_ATTENTIONS.Any(p => p.Result == PalidinAuthResult.Attention))
 
                 {
                     if (settings.ReportAttentionResultsAsPassOrFail == EnumStatusSetting.Fail)
@@ -316,7 +316,7 @@ namespace DaldaLor.Code.DocEngines.Drarimex
                         returnObj = new RuleOverrideResult
                         {
                             DocumentLocator = documentLocator,
-                            OverrideResult = ZenvilixAuthResult.Failed,
+                            OverrideResult = PalidinAuthResult.Failed,
                             OVERRIDE_ATTENTIONS = OVERRIDE_ATTENTIONS.ToList()
                         };
                     }
@@ -325,7 +325,7 @@ namespace DaldaLor.Code.DocEngines.Drarimex
                         returnObj = new RuleOverrideResult
                         {
                             DocumentLocator = documentLocator,
-                            OverrideResult = ZenvilixAuthResult.Passed,
+                            OverrideResult = PalidinAuthResult.Passed,
                             OVERRIDE_ATTENTIONS = OVERRIDE_ATTENTIONS.ToList()
                         };
                     }
@@ -334,7 +334,7 @@ namespace DaldaLor.Code.DocEngines.Drarimex
                         returnObj = new RuleOverrideResult
                         {
                         DocumentLocator = documentLocator,
-                        OverrideResult = ZenvilixAuthResult.Attention,
+                        OverrideResult = PalidinAuthResult.Attention,
                         OVERRIDE_ATTENTIONS = OVERRIDE_ATTENTIONS.ToList()
 
                         };
@@ -348,14 +348,14 @@ namespace DaldaLor.Code.DocEngines.Drarimex
                     returnObj = new RuleOverrideResult
                     {
                         DocumentLocator = documentLocator,
-                        OverrideResult = ZenvilixAuthResult.Passed,
+                        OverrideResult = PalidinAuthResult.Passed,
                         OVERRIDE_ATTENTIONS = new List<ResultOverrideDescriptor>()
                     };
                 }
 
                 // Every non-passed, non-skipped engine alert is appended after the override list
                 // is chosen, so these entries never affect the final result.
-                var byAlert = DocumentAlerts.Where(a => a.Result != ZenvilixAuthResult.Passed && a.Result != ZenvilixAuthResult.Skipped)
+                var byAlert = DocumentAlerts.Where(a => a.Result != PalidinAuthResult.Passed && a.Result != PalidinAuthResult.Skipped)
                                             .Select(a => new ResultOverrideDescriptor
                                             {
                                                 Description = a.Description,
@@ -383,7 +383,7 @@ namespace DaldaLor.Code.DocEngines.Drarimex
                         Disposition = "The document has expired",
                         Name = "Document Expired",
                         isOverride = true,
-                        Result = ZenvilixAuthResult.Attention
+                        Result = PalidinAuthResult.Attention
                     });
                 }
 
@@ -405,7 +405,7 @@ namespace DaldaLor.Code.DocEngines.Drarimex
         public string ExpiredDate="";
 
         /// <inheritdoc/>
-        public override bool PassesFilters(DateTime scanDate, ZenvilixAuthResult result, EnumSettingsFilters filters, DateTime? pStart, DateTime? pEnd)
+        public override bool PassesFilters(DateTime scanDate, PalidinAuthResult result, EnumSettingsFilters filters, DateTime? pStart, DateTime? pEnd)
         {
             #region Date Range Validation
 
@@ -451,7 +451,7 @@ namespace DaldaLor.Code.DocEngines.Drarimex
                 }
 
                 // Check for AuthResult.Passed
-                if (result == ZenvilixAuthResult.Passed && filters.HasFlag(EnumSettingsFilters.PassResult))
+                if (result == PalidinAuthResult.Passed && filters.HasFlag(EnumSettingsFilters.PassResult))
                 {
                     // Filters are flags, so several results can be selected at once. Each check
                     // tests only its own bit.
@@ -459,19 +459,19 @@ namespace DaldaLor.Code.DocEngines.Drarimex
                 }
 
                 // Check for AuthResult.Attention
-                if (result == ZenvilixAuthResult.Attention && filters.HasFlag(EnumSettingsFilters.AttentionResult))
+                if (result == PalidinAuthResult.Attention && filters.HasFlag(EnumSettingsFilters.AttentionResult))
                 {
                     return true;
                 }
 
                 // Check for AuthResult.False
-                if (result == ZenvilixAuthResult.Failed && filters.HasFlag(EnumSettingsFilters.FailedResult))
+                if (result == PalidinAuthResult.Failed && filters.HasFlag(EnumSettingsFilters.FailedResult))
                 {
                     return true;
                 }
 
                 // Check for Unknown
-                if (result == ZenvilixAuthResult.Unknown && filters.HasFlag(EnumSettingsFilters.UnClassified))
+                if (result == PalidinAuthResult.Unknown && filters.HasFlag(EnumSettingsFilters.UnClassified))
                 {
                     return true;
                 }
@@ -482,7 +482,7 @@ namespace DaldaLor.Code.DocEngines.Drarimex
             }
 
         /// <inheritdoc/>
-        public override bool ShouldTakeReport(DateTime scanDate, ZenvilixAuthResult result, bool reportAutoCollect, EnumSettingsFilters reportFilters)
+        public override bool ShouldTakeReport(DateTime scanDate, PalidinAuthResult result, bool reportAutoCollect, EnumSettingsFilters reportFilters)
         {
             if (!reportAutoCollect)
             {
@@ -494,7 +494,7 @@ namespace DaldaLor.Code.DocEngines.Drarimex
         }
 
         /// <inheritdoc/>
-        public override bool ShouldTakeSample(DateTime scanDate, ZenvilixAuthResult result, bool sampleAutoCollect, EnumSettingsFilters sampleFilters)
+        public override bool ShouldTakeSample(DateTime scanDate, PalidinAuthResult result, bool sampleAutoCollect, EnumSettingsFilters sampleFilters)
         {
             if (!sampleAutoCollect)
             {
@@ -507,22 +507,22 @@ namespace DaldaLor.Code.DocEngines.Drarimex
 
 
         // Accountant logic -> Converts all user-defined statuses (result values) into official Zenvilix Authentication result cases.
-        private static ZenvilixAuthResult OverrideAuthResultByFilter(EnumSettingsFilters V)
+        private static PalidinAuthResult OverrideAuthResultByFilter(EnumSettingsFilters V)
         {
             switch (V)
             {
                 case EnumSettingsFilters.UnClassified:
-                    return ZenvilixAuthResult.Unknown;
+                    return PalidinAuthResult.Unknown;
                 case EnumSettingsFilters.Generic:
-                    return ZenvilixAuthResult.Unknown;
+                    return PalidinAuthResult.Unknown;
                 case EnumSettingsFilters.FailedResult:
-                    return ZenvilixAuthResult.Failed;
+                    return PalidinAuthResult.Failed;
                 case EnumSettingsFilters.AttentionResult:
-                    return ZenvilixAuthResult.Attention;
+                    return PalidinAuthResult.Attention;
                 case EnumSettingsFilters.PassResult:
-                    return ZenvilixAuthResult.Passed;
+                    return PalidinAuthResult.Passed;
                 default:
-                    return ZenvilixAuthResult.Unknown;
+                    return PalidinAuthResult.Unknown;
             }
         }
 
