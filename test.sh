@@ -9,7 +9,7 @@ RUNNER="$(ls -d "${NUGET_PACKAGES:-$HOME/.nuget/packages}"/xunit.runner.console/
 export MONO_REGISTRY_PATH="${MONO_REGISTRY_PATH:-$PWD/.run/registry}"
 mkdir -p .run "$MONO_REGISTRY_PATH"
 set +e
-xvfb-run -a mono "$RUNNER" tests/PALIDIN.Tests/bin/Release/net48/PALIDIN.Tests.dll -noshadow -xml .run/results.xml "$@"
+xvfb-run -a mono "$RUNNER" tests/PALIDIN.Tests/bin/Release/net48/PALIDIN.Tests.dll -noshadow -noappdomain -xml .run/results.xml "$@"
 rc=$?
 set -e
 python3 - <<'PY'

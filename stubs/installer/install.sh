@@ -115,6 +115,8 @@ with open(os.path.join(install, "ZENVILIX.licx"), "w") as f:
 # DaldaLor.Properties.Settings.
 config_settings = {
     "EnterpriseEndpoint": endpoint,
+    # No error tracking from a run here: an empty DSN switches Sentry off (the code's value is a placeholder).
+    "SentryDsn": "",
 }
 
 def write_config(path, section, settings):
