@@ -36,7 +36,7 @@ namespace AssureTec.AssureID.SDK
         /// <summary>When off, the fields read from the contactless chip are left out.</summary>
         public bool ContactlessChipCapture { get; set; }
         /// <summary>Kept for the session; the file's results stand as they are written.</summary>
-        public AuthenticationSensitivity AuthenticationSensitivity { get; set; } = AuthenticationSensitivity.Normal;
+        public AuthenticationSensitivity AuthenticationSensitivity { get; set; } = AuthenticationSensitivity.Medium;
 
         public event ReaderStateEventHandler ReaderStateChanged;
         public event EventHandler DocumentInserted;
@@ -314,7 +314,7 @@ namespace AssureTec.AssureID.SDK
     public enum AuthenticationSensitivity
     {
         Low,
-        Normal,
+        Medium,
         High
     }
 

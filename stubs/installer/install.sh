@@ -117,7 +117,21 @@ config_settings = {
     "EnterpriseEndpoint": endpoint,
     # No error tracking from a run here: an empty DSN switches Sentry off (the code's value is a placeholder).
     "SentryDsn": "",
+    # Log upload goes to Azurite's blob service on this machine (its well-known development account).
+    "LogStorageUrl": "http://127.0.0.1:10000/devstoreaccount1/desktoplogs/",
+    "LogStorageAccount": "devstoreaccount1",
+    "LogStorageKey": "Eby8vdM02xNOcqFlqUwJPLlmEtlCDXJ1OUzFT50uSRZ6IFsuFq2UVErCz4I6tq/K1SZFPTOtr/KBHBeksoGMGw==",
 }
+
+def write_xml(tree, path):
+    # ElementTree names the build's binding-redirect namespace "ns0:", which Mono's config reader
+    # refuses: write it back as the default namespace of <assemblyBinding>.
+    text = ET.tostring(tree.getroot(), encoding="unicode")
+    text = text.replace(' xmlns:ns0="urn:schemas-microsoft-com:asm.v1"', "")
+    text = text.replace("<ns0:assemblyBinding>", '<assemblyBinding xmlns="urn:schemas-microsoft-com:asm.v1">')
+    text = text.replace("<ns0:", "<").replace("</ns0:", "</")
+    with open(path, "w", encoding="utf-8") as f:
+        f.write('<?xml version="1.0" encoding="utf-8"?>\n' + text)
 
 def write_config(path, section, settings):
     if os.path.exists(path):
@@ -149,20 +163,32 @@ def write_config(path, section, settings):
             s = ET.SubElement(sec, "setting", name=name, serializeAs="String")
             ET.SubElement(s, "value")
         s.find("value").text = str(value)
-    tree.write(path, encoding="utf-8", xml_declaration=True)
-    # ElementTree writes the runtime's assemblyBinding namespace as a prefix on the root, which the
-    # config reader refuses: put it back on assemblyBinding as its default namespace.
-    asm = "urn:schemas-microsoft-com:asm.v1"
-    with open(path) as f:
-        text = f.read().replace(f' xmlns:ns0="{asm}"', "").replace("<ns0:", "<").replace("</ns0:", "</")
-    with open(path, "w") as f:
-        f.write(text.replace("<assemblyBinding>", f'<assemblyBinding xmlns="{asm}">'))
+    write_xml(tree, path)
 
 if config_settings:
     write_config(os.path.join(install, "DaldaLor.exe.config"), "DaldaLor.Properties.Settings", config_settings)
 
+# --- What the AssureID installer leaves: its document library (KeyStrings.LIBRARY_PATH, which the start
+# checks; Mono takes the C:\ path as one file name in the working folder, so PALIDIN starts in <run-dir>),
+# and the scanner stand-in's drop folder (appSettings AssureIDScanFolder, see stubs/AssureID/Scanning.cs).
+if a.engine.upper() in ("ACUANT", "AT1"):
+    open(os.path.join(run, r"C:\Program Files\Acuant\AssureID\library\DocumentLibrary.ats"), "a").close()
+scans = os.path.join(run, "scans")
+os.makedirs(scans, exist_ok=True)
+cfg = os.path.join(install, "DaldaLor.exe.config")
+tree = ET.parse(cfg); conf = tree.getroot()
+app = conf.find("appSettings")
+if app is None:
+    app = ET.SubElement(conf, "appSettings")
+add = app.find("add[@key='AssureIDScanFolder']")
+if add is None:
+    add = ET.SubElement(app, "add", key="AssureIDScanFolder")
+add.set("value", scans)
+write_xml(tree, cfg)
+
 print(f"unit {unit_id}  tenant {tenant_id}  edition {a.edition}  engine {a.engine}")
 print(f"licence file {os.path.join(install, 'ZENVILIX.licx')} -> {endpoint}")
 print(f"API data {api}")
+print(f"scan folder {scans}")
 print(f"export MONO_REGISTRY_PATH={registry}")
 PY

@@ -90,6 +90,10 @@ namespace DaldaLor.Code
         /// </summary>
         public static void Restore(this Form form)
         {
+            // Mono has no user32 ShowWindow (EntryPointNotFoundException): there the form is
+            // restored through its WindowState.
+            if (form.WindowState == FormWindowState.Minimized && Type.GetType("Mono.Runtime") != null)
+                form.WindowState = FormWindowState.Normal;
             if (form.WindowState == FormWindowState.Minimized)
                 ShowWindow(form.Handle, SW_RESTORE);
         }

@@ -17,8 +17,8 @@ namespace DaldaLor.Code
     }
 
     /// <summary>
-    /// A key/value collection that takes part in XML serialization. ReadXml and WriteXml neither
-    /// read nor write entries, so the pairs do not survive a round trip through XmlSerializer.
+    /// A key/value collection that takes part in XML serialization. WriteXml writes each pair as
+    /// an element named by its key; ReadXml reads nothing back.
     /// </summary>
     public class Transaction : CollectionWrapper<KeyValuePair<string, string>>, IXmlSerializable
     {
@@ -50,6 +50,10 @@ namespace DaldaLor.Code
         public void WriteXml(XmlWriter writer)
         {
             var converter = TypeDescriptor.GetConverter(typeof(string));
+            foreach (var pair in this)
+            {
+                writer.WriteElementString(pair.Key, converter.ConvertToString(pair.Value));
+            }
         }
     }
 }

@@ -180,6 +180,13 @@ namespace DaldaLor.Forms
                 // The collected answers stay in Program.CustomFieldAnswers after the dialog is
                 // disposed.
                 mainForm.Show();
+                // Windows then raises FormClosed with CloseReason.None and enables the owner again;
+                // Mono does neither for a modal dialog that disposes itself.
+                if (Type.GetType("Mono.Runtime") != null)
+                {
+                    mainForm.Enabled = true;
+                    OnFormClosed(new FormClosedEventArgs(CloseReason.None));
+                }
                 Dispose();
             }
         }

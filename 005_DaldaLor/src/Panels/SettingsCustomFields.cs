@@ -397,10 +397,10 @@ namespace DaldaLor.Panels
             tglEnableCustomField2.Value = customField2?.Enabled ?? false;
 
             // Field type dropdown fill
-            ddlFieldType.DisplayMember = "Value";
+            ddlFieldType.DisplayMember = "Name";
             ddlFieldType.ValueMember = "Id";
 
-            ddlFieldType2.DisplayMember = "Value";
+            ddlFieldType2.DisplayMember = "Name";
             ddlFieldType2.ValueMember = "Id";
 
             // Populate the dropdown list with Id as numeric value and Name as display name
