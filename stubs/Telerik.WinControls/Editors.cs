@@ -67,6 +67,10 @@ namespace Telerik.WinControls.UI
             }
         }
 
+        /// <summary>An open width is unbounded, so only MaximumSize wraps the text: Mono would raise it to MinimumSize and wrap there.</summary>
+        public override Size GetPreferredSize(Size proposedSize) =>
+            base.GetPreferredSize(new Size(proposedSize.Width == 0 ? int.MaxValue : proposedSize.Width, proposedSize.Height));
+
         public void BeginInit() { }
         public void EndInit() { }
     }
