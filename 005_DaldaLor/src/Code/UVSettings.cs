@@ -19,6 +19,7 @@ namespace DaldaLor.Code
         /// Defaults to empty rather than null, so string operations on it do not need a null check.
         /// </summary>
         public string PdfPassword { get; set; } = string.Empty;
+        [JsonProperty(ObjectCreationHandling = ObjectCreationHandling.Replace)]
         public List<string> SupportedSpecialCharacters { get; set; } = new List<string> { "!", "\"", "#", "$", "%", "&", "\"", "(", ")", "*", "+", ",", "-", ".", "/", ":", ";", ".", "<", "=", ">", "?", "@", "[", "\\", "]", "^", "_", "`", "{", "|", "}", "~" };
         public List<CustomField> CustomFields { get; set; } = new List<CustomField>();
         /// <summary>

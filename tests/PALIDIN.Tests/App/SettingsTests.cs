@@ -44,6 +44,7 @@ namespace PALIDIN.Tests.App
             Assert.True(s.EnableAutoUpdate);
             Assert.Null(s.ExpiredIdAcceptRange);
             Assert.Equal("", s.SampleSaveToPath);
+            Assert.Equal(new UVSettings().SupportedSpecialCharacters, s.SupportedSpecialCharacters);
         }
 
         [Fact]

@@ -222,7 +222,7 @@ namespace DaldaLor.Code.Entities
                 if (customFields.HasFlag(EnumUVFields.HeightAndWeight))
                 {
                     this.Height = Program.ENGINE.GetFieldValue(Program.ENGINE.UVFields.Height);
-                    if (Height.Contains("'"))
+                    if (Height.Contains("'") && !Height.EndsWith("\""))
                     {
                         Height = Height.Replace("-", " ");
                         Height += "\"";
