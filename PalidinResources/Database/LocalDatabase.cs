@@ -33,7 +33,7 @@ namespace PalidinResources.Database
             }
         }
 
-        private static Guid GetUnitKey()
+        public static Guid GetUnitKey()
         {
             Guid unitKey = Guid.Empty;
             using (RegistryKey localmachine = RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Default))

@@ -7,7 +7,7 @@
 #  - the licence file ZENVILIX.licx beside DaldaLor.exe (the JSON TenantDetails the app reads
 #    and writes: TenantId, SubscriptionKey, Edition, EnterpriseEndpoint -> the API stand-in);
 #  - the unit's record, its tenant and customer in the API stand-in's data folder;
-#  - the exe's .config settings that point at this machine (place marked TODO below).
+#  - the exe's .config settings that point at this machine, and the scanner stand-in's drop folder.
 # It makes no licence key.
 #
 # usage: stubs/installer/install.sh <install-dir> <run-dir> [--engine ACUANT|DRARIMEX]
@@ -109,10 +109,8 @@ with open(os.path.join(install, "ZENVILIX.licx"), "w") as f:
     json.dump({"TenantId": tenant_id, "SubscriptionKey": subscription_key,
                "Edition": a.edition, "EnterpriseEndpoint": endpoint}, f, separators=(",", ":"))
 
-# --- DaldaLor.exe.config: settings that point the exe at this machine.
-# TODO(lead): the setting names are defined by the issues that add them (log storage, download
-# URLs, Sentry DSN...). Add each here as "Name": value; they are written as applicationSettings of
-# DaldaLor.Properties.Settings.
+# --- DaldaLor.exe.config: settings that point the exe at this machine, written as applicationSettings
+# of DaldaLor.Properties.Settings.
 config_settings = {
     "EnterpriseEndpoint": endpoint,
     # No error tracking from a run here: an empty DSN switches Sentry off (the code's value is a placeholder).
@@ -133,7 +131,7 @@ def write_xml(tree, path):
     with open(path, "w", encoding="utf-8") as f:
         f.write('<?xml version="1.0" encoding="utf-8"?>\n' + text)
 
-def write_config(path, section, settings):
+def config_tree(path, section, settings):
     if os.path.exists(path):
         tree = ET.parse(path)
         conf = tree.getroot()
@@ -163,20 +161,19 @@ def write_config(path, section, settings):
             s = ET.SubElement(sec, "setting", name=name, serializeAs="String")
             ET.SubElement(s, "value")
         s.find("value").text = str(value)
-    write_xml(tree, path)
+    return tree
 
-if config_settings:
-    write_config(os.path.join(install, "DaldaLor.exe.config"), "DaldaLor.Properties.Settings", config_settings)
+cfg = os.path.join(install, "DaldaLor.exe.config")
+tree = config_tree(cfg, "DaldaLor.Properties.Settings", config_settings)
 
 # --- What the AssureID installer leaves: its document library (KeyStrings.LIBRARY_PATH, which the start
 # checks; Mono takes the C:\ path as one file name in the working folder, so PALIDIN starts in <run-dir>),
 # and the scanner stand-in's drop folder (appSettings AssureIDScanFolder, see stubs/AssureID/Scanning.cs).
-if a.engine.upper() in ("ACUANT", "AT1"):
+if a.engine == "ACUANT":
     open(os.path.join(run, r"C:\Program Files\Acuant\AssureID\library\DocumentLibrary.ats"), "a").close()
 scans = os.path.join(run, "scans")
 os.makedirs(scans, exist_ok=True)
-cfg = os.path.join(install, "DaldaLor.exe.config")
-tree = ET.parse(cfg); conf = tree.getroot()
+conf = tree.getroot()
 app = conf.find("appSettings")
 if app is None:
     app = ET.SubElement(conf, "appSettings")

@@ -1,6 +1,7 @@
 using Azure.Storage;
 using Azure.Storage.Blobs;
 using Microsoft.Win32;
+using PalidinResources.Database;
 using PalidinResources.Utils;
 using PalidinUpdaterManager.Models;
 using System;
@@ -24,23 +25,20 @@ namespace PalidinUpdaterManager.Utils
         /// </summary>
         public static Guid GetPALIDINUnitKey()
         {
-            Guid unitKey = Guid.Empty;
             try
             {
-                using (RegistryKey baseKey = RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Default))
-                using (RegistryKey key = baseKey.OpenSubKey(KeyStrings.ENTERPRISE_REGISTRY_KEY, false))
+                Guid unitKey = LocalDatabase.GetUnitKey();
+                if (unitKey == Guid.Empty)
                 {
-                    if (key == null || !Guid.TryParse(key.GetValue(KeyStrings.ENTERPRISE_REGISTRY_KEY_NAME) as string, out unitKey))
-                    {
-                        writer.LogWrite("[WARN] Unit key not found in registry");
-                    }
+                    writer.LogWrite("[WARN] Unit key not found in registry");
                 }
+                return unitKey;
             }
             catch (Exception ex)
             {
                 writer.LogWrite("[ERROR] Error reading unit key: " + ex.Message);
+                return Guid.Empty;
             }
-            return unitKey;
         }
 
         /// <summary>
