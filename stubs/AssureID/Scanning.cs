@@ -120,18 +120,19 @@ namespace AssureTec.AssureID.SDK
                 SetReaderState(connected ? ReaderState.Connected : ReaderState.Disconnected);
                 if (!connected || pendingFlip != null)
                     return;
+                string[] files = Directory.GetFiles(ScanFolder, "*.json");
                 // A file taken away and dropped again is a new scan.
-                foreach (string gone in scanned.Keys.Where(f => !File.Exists(f)).ToList())
+                foreach (string gone in scanned.Keys.Except(files).ToList())
                     scanned.Remove(gone);
                 // A file is taken once it has been left alone for a second, so a copy is complete.
-                string next = Directory.GetFiles(ScanFolder, "*.json")
-                    .Where(f => (!scanned.TryGetValue(f, out DateTime t) || t != File.GetLastWriteTimeUtc(f))
-                                && DateTime.UtcNow - File.GetLastWriteTimeUtc(f) > TimeSpan.FromSeconds(1))
-                    .OrderBy(f => File.GetLastWriteTimeUtc(f)).FirstOrDefault();
+                var next = files.Select(f => new { Path = f, Time = File.GetLastWriteTimeUtc(f) })
+                    .Where(f => (!scanned.TryGetValue(f.Path, out DateTime t) || t != f.Time)
+                                && DateTime.UtcNow - f.Time > TimeSpan.FromSeconds(1))
+                    .OrderBy(f => f.Time).FirstOrDefault();
                 if (next != null)
                 {
-                    scanned[next] = File.GetLastWriteTimeUtc(next);
-                    Guard(() => Scan(next));
+                    scanned[next.Path] = next.Time;
+                    Guard(() => Scan(next.Path));
                 }
             }
             finally

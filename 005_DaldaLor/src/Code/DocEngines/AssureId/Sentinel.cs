@@ -74,7 +74,6 @@ namespace DaldaLor.Code.DocEngines
         public override void OpenSession()
         {
             SetupEngineSession();
-            ApplyCaptureSettings();
             session.Open();
         }
 
@@ -85,8 +84,9 @@ namespace DaldaLor.Code.DocEngines
         }
 
         /// <summary>
-        /// The capture settings are handed to the session when it opens and again at each scan,
-        /// so a change on the settings panel applies from the next document.
+        /// The capture settings are handed to the session each time its platform becomes operational
+        /// (on open and after a restart) and again at each scan, so a change on the settings panel
+        /// applies from the next document.
         /// </summary>
         private void ApplyCaptureSettings()
         {
