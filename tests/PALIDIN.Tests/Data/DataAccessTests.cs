@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -22,6 +21,7 @@ using Engine.SDK.UnifiedIdentificationDocument.Enums;
 using Newtonsoft.Json.Linq;
 using PALIDIN.Tests.Updater;
 using Xunit;
+using static PALIDIN.Tests.Jobs.Ui;
 
 namespace PALIDIN.Tests.Data
 {
@@ -34,16 +34,12 @@ namespace PALIDIN.Tests.Data
     public class DataAccessTests : IClassFixture<ApiStandIn>, IDisposable
     {
         private readonly ApiStandIn api;
-        private readonly string folder = Path.Combine(Path.GetTempPath(), "palidin-data-" + Guid.NewGuid().ToString("N"));
+        private readonly string folder = NewSettings("data");
         private readonly MainPresenter presenter = new MainPresenter();
 
         public DataAccessTests(ApiStandIn api)
         {
             this.api = api;
-            Directory.CreateDirectory(folder);
-            SettingsManager.AppSettingsFolder = folder;
-            SettingsManager.CURRENT_PROFILE = SettingsManager.DefaultProfileName;
-            SettingsManager.TOPSETTINGS = new UVSettingsGroup { Profiles = new Dictionary<string, UVSettings> { [SettingsManager.DefaultProfileName] = new UVSettings() } };
             TenantDetailsManager.TenantDetails = new TenantDetails { Edition = KeyStrings.BASE_EDITION, EnterpriseEndpoint = api.Url, SubscriptionKey = "test-key" };
         }
 
@@ -51,15 +47,6 @@ namespace PALIDIN.Tests.Data
         {
             Program.ENGINE = null;
             Directory.Delete(folder, true);
-        }
-
-        /// <summary>The engine as its processing-complete event leaves it: holding the scanned document.</summary>
-        private sealed class ScannedDrarimex : Drarimex
-        {
-            public ScannedDrarimex(Document scanned) : base(null, null)
-            {
-                DOCUMENT = scanned;
-            }
         }
 
         private static Document Scan(DateTime started, string number, params DocumentImage[] images)
@@ -226,24 +213,6 @@ namespace PALIDIN.Tests.Data
 
         private List<JObject> Records(string collection) =>
             Directory.GetFiles(Path.Combine(api.Data, collection), "*.json").Select(f => JObject.Parse(File.ReadAllText(f))).ToList();
-
-        /// <summary>A field of what the app sent, by name in any case (RestSharp sends camelCase).</summary>
-        private static string Field(JToken sent, string name) =>
-            (string)((JObject)sent).GetValue(name, StringComparison.OrdinalIgnoreCase);
-
-        private static byte[] Png(Color color)
-        {
-            using (var bmp = new Bitmap(8, 8))
-            using (var ms = new MemoryStream())
-            {
-                using (var g = Graphics.FromImage(bmp))
-                {
-                    g.Clear(color);
-                }
-                bmp.Save(ms, ImageFormat.Png);
-                return ms.ToArray();
-            }
-        }
     }
 
     /// <summary>

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using System.Drawing.Imaging;
 using System.IO;
 using System.IO.Pipes;
 using System.Linq;
@@ -23,6 +22,7 @@ using Engine.SDK.UnifiedIdentificationDocument.Classes;
 using Microsoft.Win32;
 using Telerik.WinControls.UI;
 using Xunit;
+using static PALIDIN.Tests.Jobs.Ui;
 using DrarimexEngine = DaldaLor.Code.DocEngines.Drarimex.Drarimex;
 
 namespace PALIDIN.Tests.DrarimexJob
@@ -38,7 +38,7 @@ namespace PALIDIN.Tests.DrarimexJob
     [Collection("DaldaLor")]
     public class DrarimexEngineTests : IDisposable
     {
-        private readonly string folder = Path.Combine(Path.GetTempPath(), "palidin-drarimex-" + Guid.NewGuid().ToString("N"));
+        private readonly string folder;
         private readonly MainForm2 form;
         private readonly DrarimexEngine drarimex;
         private readonly EngineCommunication comm = new EngineCommunication();
@@ -48,10 +48,7 @@ namespace PALIDIN.Tests.DrarimexJob
 
         public DrarimexEngineTests()
         {
-            Directory.CreateDirectory(folder);
-            SettingsManager.AppSettingsFolder = folder;
-            SettingsManager.CURRENT_PROFILE = SettingsManager.DefaultProfileName;
-            SettingsManager.TOPSETTINGS = new UVSettingsGroup { Profiles = new Dictionary<string, UVSettings> { [SettingsManager.DefaultProfileName] = settings } };
+            folder = NewSettings("drarimex", settings);
             // A base unit without tenant and no portal: the window's portal checks fail as when offline.
             TenantDetailsManager.TenantDetails = new TenantDetails { Edition = KeyStrings.BASE_EDITION, EnterpriseEndpoint = "http://localhost/" };
             string hklm = @"HKEY_LOCAL_MACHINE\" + KeyStrings.ENTERPRISE_REGISTRY_KEY;
@@ -89,9 +86,6 @@ namespace PALIDIN.Tests.DrarimexJob
         private T Handler<T>(string name) where T : Delegate =>
             (T)Delegate.CreateDelegate(typeof(T), comm, typeof(EngineCommunication).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance));
 
-        private static T Part<T>(object owner, string name) =>
-            (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
-
         /// <summary>
         /// One engine message: the client parses it, EngineCommunication fetches its images from
         /// the pipes named in it, and the event it raises goes to the engine's subscribers on a pool
@@ -123,20 +117,6 @@ namespace PALIDIN.Tests.DrarimexJob
         private static string PipeName(byte[] data) => Guid.NewGuid() + data.Length.ToString();
 
         private static string Base64(string pipeName) => Convert.ToBase64String(Encoding.UTF8.GetBytes(pipeName));
-
-        private static byte[] Png(Color color, int width)
-        {
-            using (var bmp = new Bitmap(width, 8))
-            using (var ms = new MemoryStream())
-            {
-                using (var g = Graphics.FromImage(bmp))
-                {
-                    g.Clear(color);
-                }
-                bmp.Save(ms, ImageFormat.Png);
-                return ms.ToArray();
-            }
-        }
 
         /// <summary>
         /// A scanned Texas licence as the engine writes it (the Document's data-contract fields,

@@ -20,6 +20,7 @@ using PALIDIN.Tests.Updater;
 using Telerik.WinControls.UI;
 using Vintasoft.Imaging.UI;
 using Xunit;
+using static PALIDIN.Tests.Jobs.Ui;
 using Timer = System.Windows.Forms.Timer;
 
 namespace PALIDIN.Tests.Jobs
@@ -60,9 +61,6 @@ namespace PALIDIN.Tests.Jobs
 
         private T Find<T>(string name) where T : Control => app.OnUi(() => (T)app.Form.Controls.Find(name, true)[0]);
 
-        private static T Part<T>(object owner, string name) =>
-            (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).GetValue(owner);
-
         /// <summary>Opens a Results tab as a click on it does, and answers the panel it holds.</summary>
         private T Open<T>(string page) where T : Control => app.OnUi(() =>
         {
@@ -72,8 +70,6 @@ namespace PALIDIN.Tests.Jobs
         });
 
         private List<string> Texts(Control c) => app.OnUi(() => AllTexts(c).ToList());
-
-        private static IEnumerable<string> AllTexts(Control c) => new[] { c.Text }.Concat(c.Controls.Cast<Control>().SelectMany(AllTexts));
 
         [Fact]
         public void GeneralTabShowsTheDisplayedFieldsPortraitAttentionsAndTheMenusTheSettingsAllow()

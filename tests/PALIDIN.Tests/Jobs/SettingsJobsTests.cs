@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Drawing.Imaging;
 using System.IO;
 using System.IO.Compression;
 using System.Linq;
@@ -26,11 +27,11 @@ using Xunit;
 
 namespace PALIDIN.Tests.Jobs
 {
-    /// <summary>The panels and forms as the program hosts them: shown on a form, changed through their controls.</summary>
+    /// <summary>Helpers the tests share: panels and forms shown and changed as the program hosts them, a settings folder, scan data.</summary>
     internal static class Ui
     {
         public static T Part<T>(object owner, string name) =>
-            (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+            (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).GetValue(owner);
 
         public static object Call(object owner, string method, params object[] args) =>
             owner.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(owner, args);
@@ -76,6 +77,46 @@ namespace PALIDIN.Tests.Jobs
             }
             return captions;
         }
+
+        public static IEnumerable<string> AllTexts(Control c) => new[] { c.Text }.Concat(c.Controls.Cast<Control>().SelectMany(AllTexts));
+
+        /// <summary>A field of what the app sent, by name in any case (RestSharp sends camelCase).</summary>
+        public static string Field(JToken sent, string name) =>
+            (string)((JObject)sent).GetValue(name, StringComparison.OrdinalIgnoreCase);
+
+        public static byte[] Png(Color color, int width = 8)
+        {
+            using (var bmp = new Bitmap(width, 8))
+            using (var ms = new MemoryStream())
+            {
+                using (var g = Graphics.FromImage(bmp))
+                {
+                    g.Clear(color);
+                }
+                bmp.Save(ms, ImageFormat.Png);
+                return ms.ToArray();
+            }
+        }
+
+        /// <summary>A settings folder of its own with the base profile current, as the tests of the app's settings start.</summary>
+        public static string NewSettings(string name, UVSettings baseProfile = null)
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "palidin-" + name + "-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            SettingsManager.AppSettingsFolder = folder;
+            SettingsManager.CURRENT_PROFILE = SettingsManager.DefaultProfileName;
+            SettingsManager.TOPSETTINGS = new UVSettingsGroup { Profiles = new Dictionary<string, UVSettings> { [SettingsManager.DefaultProfileName] = baseProfile ?? new UVSettings() } };
+            return folder;
+        }
+
+        /// <summary>The engine as its processing-complete event leaves it: holding the scanned document.</summary>
+        public sealed class ScannedDrarimex : global::DaldaLor.Code.DocEngines.Drarimex.Drarimex
+        {
+            public ScannedDrarimex(global::Engine.SDK.UnifiedIdentificationDocument.Document scanned) : base(null, null)
+            {
+                DOCUMENT = scanned;
+            }
+        }
     }
 
     /// <summary>
@@ -86,14 +127,11 @@ namespace PALIDIN.Tests.Jobs
     public class SettingsPanelsTests : IDisposable
     {
         private const string Base = SettingsManager.DefaultProfileName;
-        private readonly string folder = Path.Combine(Path.GetTempPath(), "palidin-jobs-" + Guid.NewGuid().ToString("N"));
+        private readonly string folder = Ui.NewSettings("jobs");
 
         public SettingsPanelsTests()
         {
-            Directory.CreateDirectory(folder);
-            SettingsManager.AppSettingsFolder = folder;
-            SettingsManager.CURRENT_PROFILE = Base;
-            SettingsManager.TOPSETTINGS = new UVSettingsGroup { Profiles = new Dictionary<string, UVSettings> { [Base] = new UVSettings(), ["Lobby"] = new UVSettings() } };
+            SettingsManager.TOPSETTINGS.Profiles["Lobby"] = new UVSettings();
             TenantDetailsManager.TenantDetails = new TenantDetails { Edition = KeyStrings.BASE_EDITION };
         }
 
@@ -525,20 +563,16 @@ namespace PALIDIN.Tests.Jobs
                 Assert.False(teamViewerShown);
                 Assert.Equal(new[] { "Ticket Registered" }, captions);
                 string tickets = Path.Combine(api.Data, "tickets");
-                JObject ticket = Directory.GetFiles(tickets, "*.json").Select(f => JObject.Parse(File.ReadAllText(f))).Single(t => Field(t["Ticket"], "Description") == "scanner jams");
+                JObject ticket = Directory.GetFiles(tickets, "*.json").Select(f => JObject.Parse(File.ReadAllText(f))).Single(t => Ui.Field(t["Ticket"], "Description") == "scanner jams");
                 string prefix = Path.Combine(tickets, (string)ticket["TicketId"]) + "_";
-                Assert.Equal("palidin log", Entry(prefix + Field(ticket["Ticket"], "PalidinLogs"), "Info.txt"));
-                Assert.Equal("engine log", Entry(prefix + Field(ticket["Ticket"], "DocAuthEngLogs"), "engine.log"));
+                Assert.Equal("palidin log", Entry(prefix + Ui.Field(ticket["Ticket"], "PalidinLogs"), "Info.txt"));
+                Assert.Equal("engine log", Entry(prefix + Ui.Field(ticket["Ticket"], "DocAuthEngLogs"), "engine.log"));
             }
             finally
             {
                 TenantDetailsManager.TenantDetails = before;
             }
         }
-
-        /// <summary>A field of what the app sent, by name in any case (RestSharp sends camelCase).</summary>
-        private static string Field(JToken sent, string name) =>
-            (string)((JObject)sent).GetValue(name, StringComparison.OrdinalIgnoreCase);
 
         private static string Entry(string zip, string name)
         {

@@ -18,6 +18,7 @@ using Engine.SDK.UnifiedIdentificationDocument.Enums;
 using Telerik.WinControls.Enumerations;
 using Telerik.WinControls.UI;
 using Xunit;
+using static PALIDIN.Tests.Jobs.Ui;
 
 namespace PALIDIN.Tests.Panels
 {
@@ -30,14 +31,10 @@ namespace PALIDIN.Tests.Panels
     public class PanelsTests : IDisposable
     {
         private const string Base = SettingsManager.DefaultProfileName;
-        private readonly string folder = Path.Combine(Path.GetTempPath(), "palidin-panels-" + Guid.NewGuid().ToString("N"));
+        private readonly string folder = NewSettings("panels");
 
         public PanelsTests()
         {
-            Directory.CreateDirectory(folder);
-            SettingsManager.AppSettingsFolder = folder;
-            SettingsManager.CURRENT_PROFILE = Base;
-            SettingsManager.TOPSETTINGS = new UVSettingsGroup { Profiles = new Dictionary<string, UVSettings> { [Base] = new UVSettings() } };
             TenantDetailsManager.TenantDetails = new TenantDetails { Edition = KeyStrings.BASE_EDITION };
         }
 
@@ -45,27 +42,6 @@ namespace PALIDIN.Tests.Panels
         {
             Program.ENGINE = null;
             Directory.Delete(folder, true);
-        }
-
-        private static T Part<T>(object owner, string name) =>
-            (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
-
-        /// <summary>Shows the control on a form, so its Load handler runs as on its settings page.</summary>
-        private static Form Shown(Control control)
-        {
-            var form = new Form();
-            control.Dock = DockStyle.Fill;
-            form.Controls.Add(control);
-            form.Show();
-            return form;
-        }
-
-        private sealed class ScannedDrarimex : global::DaldaLor.Code.DocEngines.Drarimex.Drarimex
-        {
-            public ScannedDrarimex(Document scanned) : base(null, null)
-            {
-                DOCUMENT = scanned;
-            }
         }
 
         [Fact]
@@ -184,15 +160,12 @@ namespace PALIDIN.Tests.Panels
             panel.SetResults();
             panel.SetResults();
 
-            var texts = Texts(panel).ToList();
+            var texts = AllTexts(panel).ToList();
             Assert.Single(texts, "DG1  (MRZ)");
             Assert.Single(texts, "DG2  (Face)");
             Assert.Single(texts, "The face group matches its hash");
             Assert.Single(texts, "3 bytes");
             Assert.Single(texts, "30 82 05");
         }
-
-        private static IEnumerable<string> Texts(Control c) =>
-            new[] { c.Text }.Concat(c.Controls.Cast<Control>().SelectMany(Texts));
     }
 }
