@@ -166,11 +166,15 @@ def config_tree(path, section, settings):
 cfg = os.path.join(install, "DaldaLor.exe.config")
 tree = config_tree(cfg, "DaldaLor.Properties.Settings", config_settings)
 
-# --- What the AssureID installer leaves: its document library (KeyStrings.LIBRARY_PATH, which the start
-# checks; Mono takes the C:\ path as one file name in the working folder, so PALIDIN starts in <run-dir>),
-# and the scanner stand-in's drop folder (appSettings AssureIDScanFolder, see stubs/AssureID/Scanning.cs).
+# --- What the engine's installer leaves: its log folder, which Support > Submit copies (SupportPanel.CopyFile),
+# and for AssureID its document library (KeyStrings.LIBRARY_PATH, which the start checks). Mono takes a C:\
+# path as one name in the working folder, so PALIDIN starts in <run-dir>. Then the scanner stand-in's drop
+# folder (appSettings AssureIDScanFolder, see stubs/AssureID/Scanning.cs).
 if a.engine == "ACUANT":
+    os.makedirs(os.path.join(run, r"C:\Users\Public\Documents\My AssureID Data\logs"), exist_ok=True)
     open(os.path.join(run, r"C:\Program Files\Acuant\AssureID\library\DocumentLibrary.ats"), "a").close()
+else:
+    os.makedirs(os.path.join(run, r"C:\ProgramData\Drarimex\Logs\TrueAuthentication"), exist_ok=True)
 scans = os.path.join(run, "scans")
 os.makedirs(scans, exist_ok=True)
 conf = tree.getroot()

@@ -539,27 +539,35 @@ namespace PALIDIN.Tests.Jobs
             TenantDetailsManager.TenantDetails = new TenantDetails { TenantId = tenant, Edition = KeyStrings.BASE_EDITION, EnterpriseEndpoint = api.Url, SubscriptionKey = "test-key" };
             // The program's C:\ log folders are relative names in the run folder on Mono (a
             // backslash is no separator there, so the files inside are put with Path.Combine).
+            // The engine's log folder is the installer's; PALIDIN's is made by its logging on Windows.
             Directory.CreateDirectory(@"C:\ProgramData\PALIDIN\Logs");
             File.WriteAllText(Path.Combine(@"C:\ProgramData\PALIDIN\Logs", "Info.txt"), "palidin log");
-            Directory.CreateDirectory(@"C:\Users\Public\Documents\My AssureID Data\logs");
             File.WriteAllText(Path.Combine(@"C:\Users\Public\Documents\My AssureID Data\logs", "engine.log"), "engine log");
             try
             {
-                var (teamViewerShown, captions) = app.OnUi(() =>
+                var (buttonsInWindow, teamViewerShown, captions) = app.OnUi(() =>
                 {
-                    var panel = new SupportPanel();
-                    using (Ui.Shown(panel))
-                    {
-                        bool shown = Ui.Part<Button>(panel, "TVBtn").Visible;
-                        Ui.Part<TextBox>(panel, "tb_firstName").Text = "Ann";
-                        Ui.Part<TextBox>(panel, "tb_lastName").Text = "Desk";
-                        Ui.Part<TextBox>(panel, "tb_Email").Text = "desk@unit.example";
-                        Ui.Part<MaskedTextBox>(panel, "tb_phone").Text = "5551234567";
-                        Ui.Part<TextBox>(panel, "tb_Description").Text = "scanner jams";
-                        return (shown, Ui.Answering("OK", () => Ui.Call(panel, "SubmitTicket")));
-                    }
+                    // The main window's own Support page, as a user opens it.
+                    var tabs = (RadPageView)app.Form.Controls.Find("rpvTop", true)[0];
+                    tabs.SelectedPage = tabs.Pages["pvpSupportParent"];
+                    var panel = (SupportPanel)tabs.SelectedPage.Controls[0];
+                    Button submit = Ui.Part<Button>(panel, "btn_Submit"), teamViewer = Ui.Part<Button>(panel, "TVBtn");
+                    Rectangle InWindow(Control c) => app.Form.RectangleToClient(c.RectangleToScreen(c.ClientRectangle));
+                    Rectangle tv = InWindow(teamViewer);
+                    bool inWindow = app.Form.ClientRectangle.Contains(InWindow(submit)) && teamViewer.Visible && app.Form.ClientRectangle.Contains(tv.X + tv.Width / 2, tv.Y + tv.Height / 2);
+                    Ui.Part<TextBox>(panel, "tb_firstName").Text = "Ann";
+                    Ui.Part<TextBox>(panel, "tb_lastName").Text = "Desk";
+                    Ui.Part<TextBox>(panel, "tb_Email").Text = "desk@unit.example";
+                    Ui.Part<MaskedTextBox>(panel, "tb_phone").Text = "5551234567";
+                    Ui.Part<TextBox>(panel, "tb_Description").Text = "scanner jams";
+                    List<string> answered = Ui.Answering("OK", () => Ui.Call(panel, "SubmitTicket"));
+                    app.Form.ShowMainTab();
+                    // The portal's answer is read when the panel is made.
+                    using (var fresh = new SupportPanel())
+                        return (inWindow, Ui.Part<Button>(fresh, "TVBtn").Visible, answered);
                 });
 
+                Assert.True(buttonsInWindow);
                 Assert.False(teamViewerShown);
                 Assert.Equal(new[] { "Ticket Registered" }, captions);
                 string tickets = Path.Combine(api.Data, "tickets");

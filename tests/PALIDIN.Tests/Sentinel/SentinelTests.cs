@@ -11,6 +11,7 @@ using DaldaLor.Code.DocEngines;
 using DaldaLor.Utils;
 using Microsoft.Win32;
 using Newtonsoft.Json;
+using PALIDIN.Tests.Updater;
 using Telerik.WinControls.UI;
 using Xunit;
 
@@ -18,8 +19,9 @@ namespace PALIDIN.Tests.Sentinel
 {
     /// <summary>
     /// Starts PALIDIN's main window as the program does, on a UI thread of its own, in a run folder
-    /// that holds what the installers leave (registry, the AssureID library file) and the drop
-    /// folder of the scanner stand-in. The window is never closed: its closing ends the process.
+    /// installed by stubs/installer (the AssureID library file and log folder, the scanner stand-in's
+    /// drop folder). The registry values are set through this process's registry, whose folder Mono
+    /// fixes at its first use. The window is never closed: its closing ends the process.
     /// </summary>
     public class SentinelApp
     {
@@ -29,10 +31,9 @@ namespace PALIDIN.Tests.Sentinel
         public SentinelApp()
         {
             string run = Path.Combine(Path.GetTempPath(), "palidin-sentinel-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(run);
+            ApiStandIn.Start("bash", $"\"{ApiStandIn.Repo("stubs/installer/install.sh")}\" \"{Path.Combine(run, "install")}\" \"{run}\" --tenant none").WaitForExit();
             // The program's C:\ paths are relative names on Mono: they land in the run folder.
             Environment.CurrentDirectory = run;
-            File.WriteAllText(KeyStrings.LIBRARY_PATH, string.Empty);
             Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Path.Combine(run, "registry"));
             using (RegistryKey key = Registry.LocalMachine.CreateSubKey(KeyStrings.ENTERPRISE_REGISTRY_KEY))
             {
