@@ -603,14 +603,6 @@ namespace DaldaLor
             CreateDefaultFolders();
 
             lblVersion.Text = $"PALIDIN v.{Program.RELEASE_VERSION}";
-            if (Program.ENGINE.EngineType == enumEngines.Acuant)
-            {
-                SetAssureVersionStrings();
-            }
-            else
-            {
-                SetEngineVersionLabels();
-            }
         }
 
         private void MainForm2_Shown(object sender, EventArgs e)
@@ -663,6 +655,15 @@ namespace DaldaLor
 
             UVHealthChecker.DoUnitHealthCheck(Program.ENGINE.GetEngineLibraryVersion(), Program.ENGINE.GetEngineServiceVersion(), LicenseSettings.AcuantLicenseKey, Program.ENGINE.EngineType.ToString(), LicenseSettings.AcuantLicenseKeyExpirationDateGlobal); // 1013-191 - Unit health check
             GetLicenseExpirationDate(); // US-1013 Upsert Expiration date into local database 
+
+            if (Program.ENGINE.EngineType == enumEngines.Acuant)
+            {
+                SetAssureVersionStrings();
+            }
+            else
+            {
+                SetEngineVersionLabels();
+            }
 
             // Warn only for a real past date. The year-1 marker means the engine gave no
             // expiration date, and that must not raise the expired message.

@@ -1,4 +1,4 @@
-// Stands in for the AssureID SDK session (AssureTec.AssureID.SDK): the link to the reader's platform service. There is no service here: the session is operational while it is open (its reader is in Scanning.cs), and it grants no licence.
+// Stands in for the AssureID SDK session (AssureTec.AssureID.SDK): the link to the reader's platform service. There is no service here: the session is operational while it is open (its reader is in Scanning.cs), and it grants no licence: no key, and a maintenance expiry in the past.
 using System;
 using AssureTec.AssureID.SDK.Events;
 
@@ -16,7 +16,7 @@ namespace AssureTec.AssureID.SDK
         /// <summary>Version of the document library; 0.0 while no library is connected.</summary>
         public Version LibraryVersion { get; } = new Version(0, 0);
 
-        /// <summary>No key and a year-1 expiry: no licence.</summary>
+        /// <summary>No key and an expiry in the past: an expired licence.</summary>
         public LicenseInfo LicenseInfo { get; } = new LicenseInfo();
 
         /// <summary>Raised with the new state whenever the platform state changes.</summary>
@@ -52,8 +52,8 @@ namespace AssureTec.AssureID.SDK
     {
         public string LicenseKey { get; } = string.Empty;
 
-        /// <summary>Year 1: the program reads it as unknown (engine offline).</summary>
-        public DateTime MaintenanceExpirationDate { get; } = new DateTime(1, 1, 1);
+        /// <summary>A fixed date in the past: the program reads the licence as expired.</summary>
+        public DateTime MaintenanceExpirationDate { get; } = new DateTime(2020, 1, 1);
     }
 }
 

@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using AssureTec.AssureID.SDK;
@@ -27,6 +28,8 @@ namespace PALIDIN.Tests.Sentinel
     {
         public readonly string ScanFolder;
         public readonly MainForm2 Form;
+        /// <summary>The text of the message box the start showed (Mono's box keeps it in a field).</summary>
+        public string StartMessage;
 
         public SentinelApp()
         {
@@ -55,8 +58,17 @@ namespace PALIDIN.Tests.Sentinel
             }) { IsBackground = true };
             ui.SetApartmentState(ApartmentState.STA);
             ui.Start();
-            WaitFor(() => form != null && form.IsHandleCreated && Label("lblScannerStatus", form) == "Scanner Status : Ready");
+            // The stand-in's licence has expired: the start says so in a message box, answered as a user does.
+            WaitFor(() => form != null && form.IsHandleCreated && (StartMessage = (string)form.Invoke(new Func<string>(AnswerMessage))) != null);
+            WaitFor(() => Label("lblScannerStatus", form) == "Scanner Status : Ready");
             Form = form;
+        }
+
+        private static string AnswerMessage()
+        {
+            Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name.Contains("MessageBox"));
+            box?.Controls.OfType<Button>().First(b => b.Text == "OK").PerformClick();
+            return (string)box?.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
         }
 
         public static UVSettings Settings => SettingsManager.SETTINGS;

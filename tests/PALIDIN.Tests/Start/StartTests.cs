@@ -44,6 +44,9 @@ namespace PALIDIN.Tests.Start
                 Assert.NotNull(app.OnUi(() => tabs.Pages[page]));
             }
             Assert.Equal("PALIDIN v." + Program.RELEASE_VERSION, app.Label("lblVersion"));
+            // The AssureID licence's maintenance has expired.
+            Assert.Contains("Your License has EXPIRED", app.StartMessage);
+            Assert.Equal("  LICENSE EXPIRED!", app.Label("lblExpDate"));
         }
 
         /// <summary>The engine InitializeDocEngine picks with the given registry value and the API's answer.</summary>
