@@ -967,7 +967,7 @@ namespace DaldaLor
                 UVSettingMgr.Save(SettingsManager.TOPSETTINGS);
             }
 
-            // A null or zero threshold disables the warning. For example, with a threshold of 500
+            // A threshold of zero or less disables the warning. For example, with a threshold of 500
             // the prompt first appears at 501 scans, and answering Yes resets the count to 0.
             if (((SettingsManager.TOPSETTINGS.ScannerUsageThreshold) > 0) &&
                 ((SettingsManager.TOPSETTINGS.TransactionCount) >
