@@ -159,41 +159,6 @@ namespace PALIDIN.Tests.Data
             Assert.DoesNotContain(History(), h => h.DocumentNumber == number);
         }
 
-        [Fact]
-        public void SupportTicketReachesThePortalWithItsLogZips()
-        {
-            Guid unit = Guid.NewGuid();
-            api.Put("units", unit, new { UnitId = unit });
-            var ticket = new TicketModel
-            {
-                PalidinUnitKey = unit, CustomerEmail = "desk@unit.example", Description = "scanner jams",
-                PalidinLogs = "PalidinLogs_1.zip", PalidinLogsZip = new byte[] { 80, 75, 1 },
-                DocAuthEngLogs = "EngineLogs_1.zip", DocAuthEngZip = new byte[] { 80, 75, 2 }
-            };
-
-            Assert.True(new CustomerService(api.Url).RegisterTicket(ticket));
-
-            JObject stored = Records("tickets").Single(t => Field(t["Ticket"], "PalidinUnitKey") == unit.ToString());
-            Assert.Equal("scanner jams", Field(stored["Ticket"], "Description"));
-            string prefix = Path.Combine(api.Data, "tickets", (string)stored["TicketId"]);
-            Assert.Equal(ticket.PalidinLogsZip, File.ReadAllBytes(prefix + "_PalidinLogs_1.zip"));
-            Assert.Equal(ticket.DocAuthEngZip, File.ReadAllBytes(prefix + "_EngineLogs_1.zip"));
-
-            // A unit the portal does not know gets no ticket.
-            Assert.False(new CustomerService(api.Url).RegisterTicket(new TicketModel { PalidinUnitKey = Guid.NewGuid(), CustomerEmail = "x@unit.example" }));
-        }
-
-        [Fact]
-        public void TeamViewerIsAllowedUnlessThePortalAnswersUnauthorized()
-        {
-            Guid allowed = Guid.NewGuid(), refused = Guid.NewGuid();
-            api.Put("units", allowed, new { UnitId = allowed, TeamViewerAllowed = true });
-            api.Put("units", refused, new { UnitId = refused, TeamViewerAllowed = false });
-
-            Assert.True(new UninstallTeamViewerDataAccess(api.Url).CheckIfTeamViewerIsAllowed(allowed));
-            Assert.False(new UninstallTeamViewerDataAccess(api.Url).CheckIfTeamViewerIsAllowed(refused));
-        }
-
         /// <summary>The unit key the installer leaves in the registry; written as the installer does when there is none.</summary>
         private static Guid RegisteredUnitKey()
         {

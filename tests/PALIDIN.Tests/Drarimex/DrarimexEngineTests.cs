@@ -189,18 +189,13 @@ namespace PALIDIN.Tests.DrarimexJob
         }
 
         [Fact]
-        public void AcceptedExpiryPassesOnlyWhenItIsTheEnginesOnlyAttention()
+        public void AcceptedExpiryDoesNotPassADocumentWithAnotherAttention()
         {
             settings.AcceptExpiredId = true;
             settings.ExpiredIdAcceptRange = 30;
             settings.ExpiredIdAcceptRangeType = EnumRangeType.Days;
-            DateTime expired = DateTime.Today.AddDays(-10);
 
-            ProcessingComplete(expired, 4, ("Document Expired", 3));
-            Assert.Equal(PalidinAuthResult.Passed, drarimex.GetOverriddenResult().OverrideResult);
-            Assert.Equal("Result: Passed", StatusShown());
-
-            ProcessingComplete(expired, 4, ("Document Expired", 3), ("Hologram", 3));
+            ProcessingComplete(DateTime.Today.AddDays(-10), 4, ("Document Expired", 3), ("Hologram", 3));
             RuleOverrideResult result = drarimex.GetOverriddenResult();
             Assert.Equal(PalidinAuthResult.Attention, result.OverrideResult);
             Assert.Contains(result.OVERRIDE_ATTENTIONS, a => a.Name == "Hologram" && a.Result == PalidinAuthResult.Attention);

@@ -222,6 +222,7 @@ namespace PALIDIN.Tests.Jobs
             SentinelApp.WaitFor(() => app.OnUi(() => Part<RadLabelElement>(app.Form, "lblExceptionMessage").Text).StartsWith("Warning : Required custom field was skipped"));
             Assert.False(app.OnUi(() => Find<Control>("pvpResultsParent").Enabled));
             Assert.Equal("INVALID", Program.CustomFieldAnswers.Single().FieldAnswer);
+            DeleteHistory(h => h.TransactionDate >= start && h.DocumentNumber == "G128023D76");
         }
 
         [Fact]

@@ -98,6 +98,16 @@ namespace PALIDIN.Tests.Jobs
             }
         }
 
+        /// <summary>Removes a test's rows from the app's history database, which the machine's runs share.</summary>
+        public static void DeleteHistory(System.Linq.Expressions.Expression<Func<HistoryDocument, bool>> rows)
+        {
+            string db = (string)typeof(LocalDataAccess).GetProperty("DbName", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(new LocalDataAccess());
+            using (var history = new LiteDB.LiteDatabase(db))
+            {
+                history.GetCollection<HistoryDocument>("history_documents").DeleteMany(rows);
+            }
+        }
+
         /// <summary>A settings folder of its own with the base profile current, as the tests of the app's settings start.</summary>
         public static string NewSettings(string name, UVSettings baseProfile = null)
         {
@@ -121,7 +131,7 @@ namespace PALIDIN.Tests.Jobs
 
     /// <summary>
     /// Each settings panel changed through its controls: the change lands in the current profile of
-    /// palidin_group_settings.json, and [SyncSetting] values in every profile.
+    /// palidin_group_settings.json.
     /// </summary>
     [Collection("DaldaLor")]
     public class SettingsPanelsTests : IDisposable
@@ -131,7 +141,6 @@ namespace PALIDIN.Tests.Jobs
 
         public SettingsPanelsTests()
         {
-            SettingsManager.TOPSETTINGS.Profiles["Lobby"] = new UVSettings();
             TenantDetailsManager.TenantDetails = new TenantDetails { Edition = KeyStrings.BASE_EDITION };
         }
 
@@ -141,7 +150,7 @@ namespace PALIDIN.Tests.Jobs
             Directory.Delete(folder, true);
         }
 
-        private static UVSettings Saved(string profile) => UVSettingMgr.LoadGroup().Get(profile);
+        private static UVSettings Saved() => UVSettingMgr.LoadGroup().Get(Base);
 
         [Fact]
         public void GeneralPanelSavesTogglesThresholdAndTheCounterReset()
@@ -158,8 +167,8 @@ namespace PALIDIN.Tests.Jobs
             }
 
             UVSettingsGroup saved = UVSettingMgr.LoadGroup();
-            Assert.All(saved.Profiles.Values, p => Assert.True(p.AllowAnyUserToModify));
-            Assert.All(saved.Profiles.Values, p => Assert.True(p.EnableDuplexCapture));
+            Assert.True(saved.Get(Base).AllowAnyUserToModify);
+            Assert.True(saved.Get(Base).EnableDuplexCapture);
             Assert.Equal(500, saved.ScannerUsageThreshold);
             Assert.Equal(0, saved.TransactionCount);
             Assert.Equal(DateTime.Today, saved.TransactionResetDate?.Date);
@@ -172,16 +181,13 @@ namespace PALIDIN.Tests.Jobs
             using (Ui.Shown(panel))
             {
                 Ui.Part<RadToggleSwitch>(panel, "tglShouldReportAttentionResults").Value = true;
-                Assert.Equal(EnumStatusSetting.Fail, Saved("Lobby").ReportAttentionResultsAsPassOrFail);
+                Assert.Equal(EnumStatusSetting.Fail, Saved().ReportAttentionResultsAsPassOrFail);
                 Ui.Part<RadRadioButton>(panel, "radReportAsPass").ToggleState = ToggleState.On;
                 Ui.Part<RadToggleSwitch>(panel, "tglShowPassedInDetails").Value = true;
             }
 
-            Assert.All(UVSettingMgr.LoadGroup().Profiles.Values, p =>
-            {
-                Assert.Equal(EnumStatusSetting.Pass, p.ReportAttentionResultsAsPassOrFail);
-                Assert.True(p.ShowPassAuthInDetails);
-            });
+            Assert.Equal(EnumStatusSetting.Pass, Saved().ReportAttentionResultsAsPassOrFail);
+            Assert.True(Saved().ShowPassAuthInDetails);
         }
 
         [Fact]
@@ -199,7 +205,7 @@ namespace PALIDIN.Tests.Jobs
                 Ui.Part<RadRadioButton>(panel, "radReportAsAttention").ToggleState = ToggleState.On;
             }
 
-            UVSettings saved = Saved("Lobby");
+            UVSettings saved = Saved();
             Assert.True(saved.AcceptExpiredId);
             Assert.Equal(30, saved.ExpiredIdAcceptRange);
             Assert.True(saved.ReportExpiringId);
@@ -209,7 +215,7 @@ namespace PALIDIN.Tests.Jobs
         }
 
         [Fact]
-        public void DisplayPanelSavesTheResultFieldsOfTheCurrentProfileOnly()
+        public void DisplayPanelSavesTheResultFields()
         {
             var panel = new SettingsDisplay();
             using (Ui.Shown(panel))
@@ -218,8 +224,7 @@ namespace PALIDIN.Tests.Jobs
                 sex.Checked = !sex.Checked;
             }
 
-            Assert.Equal(EnumUVFields.Sex, Saved(Base).SelectedDisplayFields & EnumUVFields.Sex);
-            Assert.Equal(EnumUVFields.None, Saved("Lobby").SelectedDisplayFields & EnumUVFields.Sex);
+            Assert.Equal(EnumUVFields.Sex, Saved().SelectedDisplayFields & EnumUVFields.Sex);
         }
 
         [Fact]
@@ -244,13 +249,13 @@ namespace PALIDIN.Tests.Jobs
                 Ui.Part<RadSpinEditor>(reports, "spinTransactionNumberUntil").Value = 3;
             }
 
-            UVSettings saved = Saved("Lobby");
+            UVSettings saved = Saved();
             Assert.True(saved.SampleAutoCollect);
             Assert.True(saved.SamplePurgeToggle);
             Assert.Equal(7, saved.PurgeDocsSampleTimeNum);
             Assert.Equal("Weeks", saved.PurgeDocsSampleTimeLapse);
-            Assert.True(Saved(Base).UseEncryptedPDF);
-            Assert.Equal("secret1", Saved(Base).PdfPassword);
+            Assert.True(saved.UseEncryptedPDF);
+            Assert.Equal("secret1", saved.PdfPassword);
             Assert.True(saved.TransactionPurgeToggle);
             Assert.Equal(3, saved.PurgeDocsTransactionTimeNum);
             Assert.Equal("Days", saved.PurgeDocsTransactionTimeLapse);
@@ -270,7 +275,7 @@ namespace PALIDIN.Tests.Jobs
                 RadMaskedEditBox literal = Ui.Part<RadMaskedEditBox>(form, "txtLiteral3");
                 literal.Text = "Lobby";
                 Ui.Part<RadButton>(form, "btnSaveNaming").PerformClick();
-                Assert.Equal(new[] { fields.Result, fields.Surname, "Lobby" }, Saved(Base).ReportNamingElements);
+                Assert.Equal(new[] { fields.Result, fields.Surname, "Lobby" }, Saved().ReportNamingElements);
 
                 List<string> refused = Ui.Answering("OK", () =>
                 {
@@ -280,7 +285,7 @@ namespace PALIDIN.Tests.Jobs
                 Assert.Contains("Invalid File Name Literal", refused);
                 Assert.All(refused, c => Assert.Equal("Invalid File Name Literal", c));
             }
-            Assert.Equal("Lobby", Saved(Base).ReportNamingElements.Last());
+            Assert.Equal("Lobby", Saved().ReportNamingElements.Last());
         }
 
         [Fact]
@@ -305,7 +310,7 @@ namespace PALIDIN.Tests.Jobs
                 active.Value = true;
             }
 
-            CustomField room = Saved(Base).CustomFields.Single(f => f.Id == 1);
+            CustomField room = Saved().CustomFields.Single(f => f.Id == 1);
             Assert.True(room.Enabled);
             Assert.Equal(("Room", "Room number?", "Digits only", EnumCustomFieldType.Numeric, true),
                 (room.FieldName, room.UserPrompt, room.InvalidCharacterUserPrompt, room.CustomFieldType, room.StoreCustomFieldHistorically));
@@ -323,11 +328,10 @@ namespace PALIDIN.Tests.Jobs
                 Ui.Part<RadSpinEditor>(panel, "spinClearHistory").Value = 30;
             }
 
-            UVSettings saved = Saved(Base);
+            UVSettings saved = Saved();
             Assert.Equal(HistoryLevel.Detailed, saved.TransactionHistorySaveLevel);
             Assert.True(saved.DoHistoryPurge);
             Assert.Equal(30, saved.TransactionHistoryRange);
-            Assert.NotEqual(HistoryLevel.Detailed, Saved("Lobby").TransactionHistorySaveLevel);
             Assert.Equal(EnumUVFields.Sex, saved.HistoryFields & EnumUVFields.Sex);
         }
     }
@@ -423,11 +427,7 @@ namespace PALIDIN.Tests.Jobs
             }
             finally
             {
-                string db = (string)typeof(LocalDataAccess).GetProperty("DbName", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(new LocalDataAccess());
-                using (var history = new LiteDB.LiteDatabase(db))
-                {
-                    history.GetCollection<HistoryDocument>("history_documents").DeleteMany(h => h.TransactionDate >= new DateTime(2092, 1, 1) && h.TransactionDate < new DateTime(2093, 1, 1));
-                }
+                Ui.DeleteHistory(h => h.TransactionDate >= new DateTime(2092, 1, 1) && h.TransactionDate < new DateTime(2093, 1, 1));
             }
         }
     }

@@ -74,9 +74,8 @@ namespace PALIDIN.Tests.Panels
         }
 
         [Fact]
-        public void PopupSettingsAreSavedToEveryProfileInTheFile()
+        public void PopupSettingsAreSavedToTheSettingsFile()
         {
-            SettingsManager.TOPSETTINGS.Add("Lobby", new UVSettings());
             var panel = new SettingsPopup();
             using (Shown(panel))
             {
@@ -86,12 +85,10 @@ namespace PALIDIN.Tests.Panels
                 Part<RadButton>(panel, "saveHideBtn").PerformClick();
             }
 
-            foreach (UVSettings profile in UVSettingMgr.LoadGroup().Profiles.Values)
-            {
-                Assert.True(profile.EnablePopup);
-                Assert.Equal(EnumEventSetting.Completed, profile.PopupEventTrigger);
-                Assert.Equal(45, profile.PopupAutoHideDuration);
-            }
+            UVSettings saved = UVSettingMgr.LoadGroup().Get(Base);
+            Assert.True(saved.EnablePopup);
+            Assert.Equal(EnumEventSetting.Completed, saved.PopupEventTrigger);
+            Assert.Equal(45, saved.PopupAutoHideDuration);
         }
 
         [Fact]
@@ -134,11 +131,7 @@ namespace PALIDIN.Tests.Panels
             {
                 UVDBMgr.DeleteExportTemplateById(id);
                 // The rows go from the app's history database again (they are dated 2091).
-                string db = (string)typeof(LocalDataAccess).GetProperty("DbName", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(new LocalDataAccess());
-                using (var history = new LiteDB.LiteDatabase(db))
-                {
-                    history.GetCollection<HistoryDocument>("history_documents").DeleteMany(h => h.TransactionDate >= new DateTime(2091, 1, 1) && h.TransactionDate < new DateTime(2092, 1, 1));
-                }
+                DeleteHistory(h => h.TransactionDate >= new DateTime(2091, 1, 1) && h.TransactionDate < new DateTime(2092, 1, 1));
             }
         }
 

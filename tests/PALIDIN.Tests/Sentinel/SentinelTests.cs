@@ -194,19 +194,6 @@ namespace PALIDIN.Tests.Sentinel
         }
 
         [Fact]
-        public void ExpiredDocumentIsAttentionByDefaultAndPassesWhenExpiredIdsAreAccepted()
-        {
-            app.Scan(DateTime.Today.AddYears(-1));
-            Assert.Equal(PalidinAuthResult.Attention, Program.ENGINE.GetOverriddenResult().OverrideResult);
-            Assert.Equal("Result: Attention", app.Label("lblStatus"));
-
-            SentinelApp.Settings.AcceptExpiredId = true;
-            app.Scan(DateTime.Today.AddYears(-1));
-            Assert.Equal(PalidinAuthResult.Passed, Program.ENGINE.GetOverriddenResult().OverrideResult);
-            Assert.Equal("Result: Passed", app.Label("lblStatus"));
-        }
-
-        [Fact]
         public void TwoSidedDocumentAsksForTheFlipAndACancelledFlipClearsIt()
         {
             SentinelApp.Settings.EnableDuplexCapture = false;

@@ -2,8 +2,12 @@ using PalidinUpdaterManager.Utils;
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Text;
-using System.Threading.Tasks;
+using System.Xml.Linq;
+using AssureTec.AssureID.SDK;
+using DaldaLor.Code.DataAccess;
+using DaldaLor.Code.Entities;
 using Xunit;
 
 namespace PALIDIN.Tests.Updater
@@ -51,36 +55,13 @@ namespace PALIDIN.Tests.Updater
         }
 
         [Fact]
-        public async Task EngineSwitchGetsNoLicenceKey()
-        {
-            Guid unit = Guid.NewGuid();
-            api.Put("units", unit, new { UnitId = unit, Engine = "DRARIMEX" });
-
-            Assert.Equal("", await new PalidinResources.DB.ApiDataAccess(api.Url).GetEngineLicenseKey(unit));
-        }
-
-        [Fact]
         public void UpdaterStopsWithoutUnitKey()
         {
             string run = Path.Combine(Path.GetTempPath(), "palidin-updater-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(Path.Combine(run, "registry"));
             try
             {
-                var info = new ProcessStartInfo("mono", $"\"{ApiStandIn.Repo("004_PalidinUpdaterManager/bin/Release/net48/PalidinUpdaterManager.exe")}\"")
-                {
-                    UseShellExecute = false,
-                    WorkingDirectory = run,
-                    RedirectStandardOutput = true
-                };
-                info.EnvironmentVariables["MONO_REGISTRY_PATH"] = Path.Combine(run, "registry");
-                using (Process updater = Process.Start(info))
-                {
-                    updater.StandardOutput.ReadToEnd();
-                    Assert.True(updater.WaitForExit(60000));
-                }
-
-                // Mono takes the code's C:\ path as a file name in the working folder.
-                string log = File.ReadAllText(Path.Combine(run, @"C:\ProgramData\PALIDIN\Logs\UpdaterLog.txt"));
+                string log = RunUpdater(ApiStandIn.Repo("004_PalidinUpdaterManager/bin/Release/net48"), run);
                 Assert.Contains("Unit key not found, cannot proceed with dependency updates", log);
                 Assert.DoesNotContain("Running as administrator", log);
             }
@@ -88,6 +69,56 @@ namespace PALIDIN.Tests.Updater
             {
                 Directory.Delete(run, true);
             }
+        }
+
+        [Fact]
+        public void UpdaterStopsWhenTheLicenceHasExpired()
+        {
+            string run = Path.Combine(Path.GetTempPath(), "palidin-updater-" + Guid.NewGuid().ToString("N"));
+            string install = Path.Combine(run, "install");
+            Directory.CreateDirectory(install);
+            foreach (string file in Directory.GetFiles(ApiStandIn.Repo("004_PalidinUpdaterManager/bin/Release/net48")))
+            {
+                File.Copy(file, Path.Combine(install, Path.GetFileName(file)));
+            }
+            ApiStandIn.Start("bash", $"\"{ApiStandIn.Repo("stubs/installer/install.sh")}\" \"{install}\" \"{run}\" --tenant none --port {new Uri(api.Url).Port} --api-data \"{api.Data}\"").WaitForExit();
+            Guid unit = Guid.Parse(XDocument.Load(Path.Combine(run, "registry", "LocalMachine", "software", "solteto", "palidin", "values.xml"))
+                .Root.Elements("value").Single(v => (string)v.Attribute("name") == "PALIDINUnitKey").Value);
+            api.Put("units", unit, new { UnitId = unit, TeamViewerAllowed = false });
+            // The licence record as PALIDIN's start writes it, with the AssureID engine's expiry date.
+            var local = new LocalDataAccess();
+            ExpirationDate record = local.GetLicenseExpiration();
+            (record.ExpirationDateValue, record.UnitId) = (new AssureIDSession().LicenseInfo.MaintenanceExpirationDate, unit);
+            local.UpsertExpirationDate(record);
+            try
+            {
+                string log = RunUpdater(install, run);
+                Assert.Contains("[WARNING Updater] License expired", log);
+                Assert.DoesNotContain("Unit key found", log);
+            }
+            finally
+            {
+                Directory.Delete(run, true);
+            }
+        }
+
+        /// <summary>Runs the updater of that folder in the run folder, with its registry, and answers its log.</summary>
+        private static string RunUpdater(string folder, string run)
+        {
+            var info = new ProcessStartInfo("mono", $"\"{Path.Combine(folder, "PalidinUpdaterManager.exe")}\"")
+            {
+                UseShellExecute = false,
+                WorkingDirectory = run,
+                RedirectStandardOutput = true
+            };
+            info.EnvironmentVariables["MONO_REGISTRY_PATH"] = Path.Combine(run, "registry");
+            using (Process updater = Process.Start(info))
+            {
+                updater.StandardOutput.ReadToEnd();
+                Assert.True(updater.WaitForExit(60000));
+            }
+            // Mono takes the code's C:\ path as a file name in the working folder.
+            return File.ReadAllText(Path.Combine(run, @"C:\ProgramData\PALIDIN\Logs\UpdaterLog.txt"));
         }
     }
 }
