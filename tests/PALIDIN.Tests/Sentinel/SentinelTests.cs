@@ -34,7 +34,7 @@ namespace PALIDIN.Tests.Sentinel
         public SentinelApp()
         {
             string run = Path.Combine(Path.GetTempPath(), "palidin-sentinel-" + Guid.NewGuid().ToString("N"));
-            ApiStandIn.Start("bash", $"\"{ApiStandIn.Repo("stubs/installer/install.sh")}\" \"{Path.Combine(run, "install")}\" \"{run}\" --tenant none").WaitForExit();
+            ApiStandIn.Install(Path.Combine(run, "install"), run, "--tenant none");
             // The program's C:\ paths are relative names on Mono: they land in the run folder.
             Environment.CurrentDirectory = run;
             Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Path.Combine(run, "registry"));

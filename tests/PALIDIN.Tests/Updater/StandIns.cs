@@ -61,6 +61,10 @@ namespace PALIDIN.Tests.Updater
             return Path.Combine(dir, path);
         }
 
+        /// <summary>Installs into the install and run folders as stubs/installer does, with its options.</summary>
+        public static void Install(string install, string run, string options) =>
+            Start("bash", $"\"{Repo("stubs/installer/install.sh")}\" \"{install}\" \"{run}\" {options}").WaitForExit();
+
         public static int FreePort()
         {
             var listener = new TcpListener(IPAddress.Loopback, 0);

@@ -81,7 +81,7 @@ namespace PALIDIN.Tests.Updater
             {
                 File.Copy(file, Path.Combine(install, Path.GetFileName(file)));
             }
-            ApiStandIn.Start("bash", $"\"{ApiStandIn.Repo("stubs/installer/install.sh")}\" \"{install}\" \"{run}\" --tenant none --port {new Uri(api.Url).Port} --api-data \"{api.Data}\"").WaitForExit();
+            ApiStandIn.Install(install, run, $"--tenant none --port {new Uri(api.Url).Port} --api-data \"{api.Data}\"");
             Guid unit = Guid.Parse(XDocument.Load(Path.Combine(run, "registry", "LocalMachine", "software", "solteto", "palidin", "values.xml"))
                 .Root.Elements("value").Single(v => (string)v.Attribute("name") == "PALIDINUnitKey").Value);
             api.Put("units", unit, new { UnitId = unit, TeamViewerAllowed = false });
