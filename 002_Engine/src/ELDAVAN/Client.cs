@@ -28,7 +28,7 @@ internal class Client : IDisposable
     /// Gets the process id of the program that opened this pipe, which is how the client executable
     /// is found.
     /// </summary>
-    [DllImport("kernel32.dll", EntryPoint = "GetNamedPipeClientProcessId", CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("kernel32.dll", EntryPoint = "GetNamedPipeClientProcessId", CallingConvention = CallingConvention.StdCall)]
     private static extern bool GetNamedPipeClientProcessId(IntPtr pipe, out int clientProcessId);
 
     public Client(NamedPipeServerStream pipe, Encoding encoding, EventHandler<string> messageReceivedDelegate, EventHandler disconnectedDelegate)
