@@ -40,7 +40,7 @@ namespace ELDAVAN
         }
 
         /// <summary>
-        /// Only FormatException is caught here. Messages whose Method is null, empty or whitespace
+        /// Only FormatException and JsonException are caught here. Messages whose Method is null, empty or whitespace
         /// are dropped; the rest go to every registered handler, and each handler filters by name.
         /// </summary>
         private void Pipe_MessageReceived(object sender, string message)
@@ -49,13 +49,13 @@ namespace ELDAVAN
             try
             {
                 invoke = JsonConvert.DeserializeObject<JsonInvoke>(message);
-            }catch(FormatException ex)
+            }catch(Exception ex) when (ex is FormatException || ex is JsonException)
             {
                 Console.WriteLine("Format Exception occurred when deserializing a message: " + ex.Message);
                 Trace.WriteLine("Format Exception occurred when deserializing a message: " + Environment.NewLine + " " + ex.ToString());
                 return;
             }
-            if(!String.IsNullOrWhiteSpace(invoke.Method))
+            if(!String.IsNullOrWhiteSpace(invoke?.Method))
             {
                 this.invokeReceived?.Invoke(this, invoke);
             }          
@@ -105,9 +105,9 @@ namespace ELDAVAN
                         else if (invoke.Parameter is T)
                             parameter = (T)invoke.Parameter;
                         else
-                            parameter = JsonConvert.DeserializeObject<T>(invoke.Parameter.ToString());
+                            parameter = JsonConvert.DeserializeObject<T>(invoke.Parameter?.ToString() ?? throw new FormatException("No parameter was sent for " + method));
                         action?.Invoke(parameter);
-                    }catch(FormatException ex)
+                    }catch(Exception ex) when (ex is FormatException || ex is JsonException)
                     {
                         Console.WriteLine("Parameter was not in the expected format: " + ex.Message);
                         Trace.WriteLine("Parameter was not in the expected format: " + Environment.NewLine + " " + ex.ToString());
