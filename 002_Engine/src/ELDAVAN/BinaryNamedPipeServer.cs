@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.IO.Pipes;
 using System.Linq;
 using System.Security.AccessControl;
@@ -95,7 +96,19 @@ internal class BinaryNamedPipeServer : ThreadAware
         {
             // The connected pipe goes to the new client, then a new instance takes its place so
             // the next client can connect.
-            pipe.EndWaitForConnection(ar);
+            try
+            {
+                pipe.EndWaitForConnection(ar);
+            }
+            catch (IOException)
+            {
+                // The client went away before the connection completed, so this instance is
+                // replaced and the name keeps listening.
+                pipe.Dispose();
+                CreatePipe();
+                InitPipe();
+                return;
+            }
 
             var client = new BinaryClient(pipe, clientMessageReceived, clientDisconnected);
             id = client.Id;

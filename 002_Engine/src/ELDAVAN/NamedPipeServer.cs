@@ -193,7 +193,20 @@ namespace ELDAVAN
                     Logger.Log(LogLevel.Verbose, "ELDAVAN - Client Connected", null);
                     // Completes the wait. The connected instance then belongs to the new Client,
                     // and the field is reused for the next instance.
-                    pipe.EndWaitForConnection(ar);
+                    try
+                    {
+                        pipe.EndWaitForConnection(ar);
+                    }
+                    catch (IOException ex)
+                    {
+                        // The client went away before the connection completed, so this instance is
+                        // replaced and the name keeps listening.
+                        Logger.Log(LogLevel.Error, "ELDAVAN - Client connection ended before it was established", ex);
+                        pipe.Dispose();
+                        CreatePipe();
+                        InitPipe();
+                        return;
+                    }
                     if (ar == iar)
                     {
                         iar = null;
