@@ -88,13 +88,22 @@ namespace ELDAVAN
         }
 
         /// <summary>
-        /// The array is always length bytes. Only one Read is made, so positions that Read doesn't
-        /// fill stay zero.
+        /// The array is always length bytes. Reads repeat until length bytes arrive or the stream
+        /// ends, so positions left unfilled stay zero.
         /// </summary>
         public static byte[] GetImageBytes(Stream ms, int length)
         {
             byte[] bytes = new byte[length];
-            ms.Read(bytes, 0, length);
+            int offset = 0;
+            while (offset < length)
+            {
+                int read = ms.Read(bytes, offset, length - offset);
+                if (read <= 0)
+                {
+                    break;
+                }
+                offset += read;
+            }
             return bytes;
         }
 
