@@ -176,7 +176,7 @@ namespace Engine.SDK
                 // sleep run outside it so other code taking the lock is not held for the wait.
                 lock (threadLock)
                 {
-                    _engineConnected = TryConnect();
+                    _engineConnected = service != null || TryConnect();
                 }
                 if (!_engineConnected)
                 {
@@ -251,6 +251,7 @@ namespace Engine.SDK
                     return;
                 }
 
+                ELDAVAN.ELDAVAN_Client current = service;
                 try
                 {
                     action(service);
@@ -261,7 +262,13 @@ namespace Engine.SDK
                     // One retry: the call is repeated once on a fresh connection. If reconnecting
                     // fails, the original exception is rethrown to the outer handlers, which drop
                     // the service and start the background reconnect loop.
-                    if (!TryConnect())
+                    bool reconnected;
+                    lock (threadLock)
+                    {
+                        // Another thread may already have connected a fresh client.
+                        reconnected = (service != null && service != current) || TryConnect();
+                    }
+                    if (!reconnected)
                     {
                         throw;
                     }
