@@ -157,8 +157,8 @@ internal class NamedPipeImageServer : IDisposable
     }
 
     /// <summary>
-    /// The counter drops on every callback, including one caused by Dispose closing the waiting
-    /// pipe.
+    /// The counter drops on every callback that still finds a waiting pipe; a callback caused by
+    /// Dispose closing that pipe returns early.
     /// </summary>
     private void clientConnected(IAsyncResult ar)
     {
@@ -167,6 +167,11 @@ internal class NamedPipeImageServer : IDisposable
         byte[] img = null;
         lock (this)
         {
+            if (pipe == null)
+            {
+                return;
+            }
+
             // Example: with maxRequests 3, the third connection leaves 0, no new listener is made,
             // and MaxRequestsReached fires after the send.
             maxRequests--;
