@@ -141,7 +141,7 @@ namespace Engine.SDK.Helpers
 
                     else if (_dateMalformed_DD_DDDDDD.IsMatch(str))
                     {
-                        str.Insert(5, "-");
+                        str = str.Insert(5, "-");
 
                         if ((DateTime.TryParse(str, CultureInfo.CurrentCulture, DateTimeStyles.AllowWhiteSpaces, out parsed)))
                         {
@@ -232,7 +232,7 @@ namespace Engine.SDK.Helpers
                     //MALFORMED
                     else if (_dateMalformed_DD_DDDDDD.IsMatch(str))
                     {
-                        str.Insert(5, "-");
+                        str = str.Insert(5, "-");
                         if ((DateTime.TryParse(str, formatProvider, DateTimeStyles.AllowWhiteSpaces, out parsed)))
                         {
                             return new Date(parsed.Month, parsed.Day, parsed.Year);
@@ -268,6 +268,10 @@ namespace Engine.SDK.Helpers
             if (Year.HasValue)
             {
                 Year = Year.Value + years;
+                if (Month.HasValue && Day.HasValue && Day.Value > LastDayOfMonth(Year.Value, Month.Value))
+                {
+                    Day = LastDayOfMonth(Year.Value, Month.Value);
+                }
             }
         }
 
