@@ -60,14 +60,14 @@ namespace Engine.SDK.UnifiedIdentificationDocument.Classes.Tests
         public TestBase() { }
         
         /// <summary>
-        /// The description argument is stored in TestDescription, while the obsolete Description is
-        /// set from name.
+        /// The description argument is stored in TestDescription, and the obsolete Description is
+        /// set from it as well.
         /// </summary>
         public TestBase(string name, string description, Enums.TestResult testResult)
         {
             this.Name = name;
             this.TestDescription = description;
-            this.Description = name;
+            this.Description = description;
             this.Result = testResult;
         }
     }
