@@ -104,6 +104,7 @@ namespace PalidinMiddleWare.Entities
             if (Get(profileName) == null)
                 throw new ArgumentOutOfRangeException("Profile Name", "Profile name " + profileName + " does not exist.");
 
+            Profiles[profileName] = src;
             return src;
         }
     }
