@@ -36,7 +36,7 @@ namespace DaldaLor.Code.DataAccess
                     httpClient.DefaultRequestHeaders.TryAddWithoutValidation("Ocp-Apim-Subscription-Key", "<subscription-key>");
                     httpClient.DefaultRequestHeaders.TryAddWithoutValidation("api-version", "v1");
                     var response = httpClient.GetAsync($"api/updates/unit/engine/{unitId}").GetAwaiter().GetResult();
-                    if (response != null)
+                    if (response != null && response.IsSuccessStatusCode)
                     {
                         return response.Content.ReadAsStringAsync().GetAwaiter().GetResult();
                     }
