@@ -181,7 +181,7 @@ namespace DaldaLor.Forms
             else if (fname ==Program.ENGINE.UVFields.IssuingStateCode) { return "NV"; }
             else if (fname ==Program.ENGINE.UVFields.Surname) { return "JEFFERSON"; }
             else if (fname ==Program.ENGINE.UVFields.FirstName) { return "LISA"; }
-            else if (fname ==Program.ENGINE.UVFields.TransactionDate) { return DateTime.Now.ToString("yyyyMMddhhmm"); }
+            else if (fname ==Program.ENGINE.UVFields.TransactionDate) { return DateTime.Now.ToString("yyyyMMddHHmm"); }
             else if (fname ==Program.ENGINE.UVFields.TextLiteral) { return literalControl.Text.ToUpper(); }
             else if (fname ==Program.ENGINE.UVFields.Result) { return "Attention"; }
             else if (fname == "<none>") { return string.Empty; }

@@ -28,11 +28,11 @@ namespace DaldaLor.Code.DocEngines
                     string pvote = string.Empty;
                     if (Program.ENGINE.UVFields.IsField(partname))
                     {
-                        // Any field whose name contains "date" is formatted as yyyyMMddhhmm. Note
-                        // that hh is a 12-hour clock.
+                        // Any field whose name contains "date" is formatted as yyyyMMddHHmm. Note
+                        // that HH is a 24-hour clock.
                         if (partname.ToLower().Contains("date"))
                         {
-                            pvote = Program.ENGINE.GetFieldValueDateString(partname, "yyyyMMddhhmm");
+                            pvote = Program.ENGINE.GetFieldValueDateString(partname, "yyyyMMddHHmm");
                         }
                         else
                         {
