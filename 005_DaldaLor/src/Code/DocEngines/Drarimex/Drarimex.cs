@@ -445,6 +445,11 @@ namespace DaldaLor.Code.DocEngines.Drarimex
         }
         public override void SaveSampleManual(string fileName)
         {
+            // With no sample yet nothing is written, and the presenter reports it unavailable.
+            if (sample?.SampleFileData == null)
+            {
+                return;
+            }
             try
             {
                 string resizedFileName = DocumentSettingsBehaviors.ApplyNamingConvention(SettingsManager.SETTINGS.ReportNamingElements, ".vpk");
@@ -456,6 +461,7 @@ namespace DaldaLor.Code.DocEngines.Drarimex
             catch(Exception e)
             {
                 Console.WriteLine(e.Message);
+                throw;
             }
         }
         SampleDocument sample;
@@ -480,9 +486,9 @@ namespace DaldaLor.Code.DocEngines.Drarimex
         }
         public override RuleOverrideResult GetOverriddenResult()
         {
-            RuleOverrideResult result = DOCUMENT.OverriddenResultGeneral();
             if (DOCUMENT != null)
             {
+                RuleOverrideResult result = DOCUMENT.OverriddenResultGeneral();
                 return result;
             }
             return null;
