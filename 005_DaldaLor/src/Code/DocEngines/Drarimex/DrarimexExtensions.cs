@@ -336,8 +336,9 @@ namespace DaldaLor.Code.DocEngines.Drarimex
                 return null;
             }
             using (var ms = new MemoryStream(I.Data))
+            using (var decoded = new Bitmap(ms))
             {
-                return new Bitmap(ms);
+                return new Bitmap(decoded);
             }
         }
 
