@@ -106,11 +106,18 @@ namespace DaldaLor.Code.Documents
                 //write data
                 foreach (var d in docs)
                 {
-                    // Values are joined as they are, with no quoting, and the column order follows
-                    // the template field order.
-                    file_writer.WriteLine(string.Join(",", ValuesString(d, fields)));
+                    // Values holding a comma, quote or line break are quoted, and the column order
+                    // follows the template field order.
+                    file_writer.WriteLine(string.Join(",", ValuesString(d, fields).Select(v => CsvEscape(v))));
                 }
             }
+        }
+
+        private static string CsvEscape(string value)
+        {
+            if (value == null) return string.Empty;
+            if (value.IndexOfAny(new[] { ',', '"', '\r', '\n' }) < 0) return value;
+            return "\"" + value.Replace("\"", "\"\"") + "\"";
         }
          
         private static void ExportToJSON(List<HistoryDocument> docs, string fields, FileInfo file)
