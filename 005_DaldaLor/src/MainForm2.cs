@@ -892,6 +892,8 @@ namespace DaldaLor
         /// </summary>
         private void ResetAllResults()
         {
+            // The DMV answer belongs to the last document, so its report page is not repeated.
+            EnterpriseInfo.DMVModels = null;
             if (transReportViewerPanel != null)
             {
                 // The report viewer's memory is cleared before disposal and the field is nulled,

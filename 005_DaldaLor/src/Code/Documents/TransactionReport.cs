@@ -126,7 +126,7 @@ namespace DaldaLor.Code.Documents
 
             int maxPageNo = 1;
             var overrideAttentions = Program.ENGINE.GetOverriddenResult().OVERRIDE_ATTENTIONS;
-            if (overrideAttentions.Any())
+            if (overrideAttentions.Any() || EnterpriseInfo.DMVModels != null)
             {
                 List<ResultOverrideDescriptor> attn1 = new List<ResultOverrideDescriptor>();
                 List<ResultOverrideDescriptor> attn2 = new List<ResultOverrideDescriptor>();
@@ -135,7 +135,7 @@ namespace DaldaLor.Code.Documents
                 // Each alert takes at least two rows: one text line plus the blank row after it.
                 // So the split halves the free space. Example: next = 600 gives (964 - 600) / 2 =
                 // 182, and 182 / 18 = 10 alerts stay on page one.
-                if (next + (overrideAttentions.Count * defaultLineHeight) > MAX_PAGE_HEIGHT)
+                if (next + (overrideAttentions.Count * 2 * defaultLineHeight) > MAX_PAGE_HEIGHT)
                 {
                     // Integer division throughout, so mid rounds down. If next is already past the
                     // limit, mid is negative and Take yields nothing, so every alert goes to page
@@ -879,7 +879,8 @@ namespace DaldaLor.Code.Documents
                     e.Position.Translate(img.X_orig + start_x, img.Y_orig);
                     e.DrawImage(img.Image, new System.Windows.Size(img.Width, img.Height));
                 }
-                curr = plots.Where(ip => ip.Row == ++r_center);
+                r_center++;
+                curr = plots.Where(ip => ip.Row == r_center);
             }
             // rowHeight is the tallest image of the last row only. Earlier rows are already
             // included in currentY.
