@@ -76,8 +76,8 @@ namespace DaldaLor.Code.Entities
                 this.DocumentClassName = doc.GetFieldValue(Program.ENGINE.UVFields.DocumentClassName, "d");
                 this.IssuingStateName = doc.GetFieldValue(Program.ENGINE.UVFields.IssuingStateName, "d");
                 this.IssuingStateCode = doc.GetFieldValue(Program.ENGINE.UVFields.IssuingStateCode, "d");
-                // This uses TypeOfIssue, while the Basic branch uses Name.
-                this.DocumentTypeName = doc.DocumentInfo.DocumentType.TypeOfIssue;
+                // This uses Name, as the Basic branch does.
+                this.DocumentTypeName = doc.DocumentInfo.DocumentType.Name;
                 this.DocumentTypeIssue = doc.DocumentInfo.DocumentType.Issue;
 
                 if (customFields.HasFlag(EnumUVFields.DocumentNumber))
