@@ -16,8 +16,8 @@ namespace DaldaLor.Code
             string directory = Path.GetDirectoryName(filename);
             string onlyFilename = Path.GetFileNameWithoutExtension(filename) + "({0})";
             string extension = Path.GetExtension(filename);
-            // The prefix pattern also matches unrelated files starting with the same name, and any
-            // of those may be the one deleted.
+            // The prefix pattern also matches unrelated files starting with the same name; only the
+            // exact name or a numbered "name(n).ext" is considered below.
             string searchPattern = Path.GetFileNameWithoutExtension(filename) + "*";
             var existingFiles = Directory.EnumerateFiles(directory, searchPattern);
 
@@ -28,7 +28,8 @@ namespace DaldaLor.Code
                 bool found = false;
                 foreach (string existingFile in existingFiles)
                 {
-                    if (Math.Abs((File.GetCreationTimeUtc(existingFile) - DateTime.UtcNow).TotalSeconds) < 5d)
+                    if (IsSameOrNumbered(Path.GetFileName(existingFile), Path.GetFileNameWithoutExtension(filename), extension)
+                        && Math.Abs((File.GetCreationTimeUtc(existingFile) - DateTime.UtcNow).TotalSeconds) < 5d)
                     {
                         recentFile = existingFile;
                         found = true;
@@ -50,6 +51,19 @@ namespace DaldaLor.Code
                 filename = Path.Combine(directory, string.Format(onlyFilename, pid++) + extension);
             }
             return new FileInfo(filename);
+        }
+
+        private static bool IsSameOrNumbered(string name, string baseName, string extension)
+        {
+            if (string.Equals(name, baseName + extension, StringComparison.OrdinalIgnoreCase))
+                return true;
+            string prefix = baseName + "(";
+            string suffix = ")" + extension;
+            if (name.Length <= prefix.Length + suffix.Length
+                || !name.StartsWith(prefix, StringComparison.OrdinalIgnoreCase)
+                || !name.EndsWith(suffix, StringComparison.OrdinalIgnoreCase))
+                return false;
+            return name.Substring(prefix.Length, name.Length - prefix.Length - suffix.Length).All(char.IsDigit);
         }
 
         static string numberPattern = " ({0})";
