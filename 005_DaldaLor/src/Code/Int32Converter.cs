@@ -26,6 +26,10 @@ namespace DaldaLor.Code
         /// </summary>
         public override object ReadJson(JsonReader reader, Type objectType, object existingValue, JsonSerializer serializer)
         {
+            if (reader.TokenType == JsonToken.Null)
+            {
+                return null;
+            }
             var dictionary = new Dictionary<string, object>();
             reader.Read();
             while (reader.TokenType == JsonToken.PropertyName)
