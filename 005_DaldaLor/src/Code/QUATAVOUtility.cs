@@ -752,7 +752,7 @@ namespace DaldaLor.Code
             {
                 using (var baseKey = RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Default))
                 {
-                    var key = baseKey.OpenSubKey(KeyStrings.ENTERPRISE_REGISTRY_KEY, true);
+                    var key = baseKey.OpenSubKey(KeyStrings.ENTERPRISE_REGISTRY_KEY);
                     if (key == null)
                     {
                         return null;
