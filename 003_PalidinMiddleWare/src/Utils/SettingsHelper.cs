@@ -169,7 +169,7 @@ namespace PalidinMiddleWare.Utils
             var json = JsonConvert.SerializeObject(groupSettings);
             using (var fileStream = new FileStream("C:\\ProgramData\\PALIDIN\\Settings\\palidin_group_settings.json", FileMode.Create, FileAccess.Write, FileShare.Read))
             {
-                using (var streamWriter = new StreamWriter(fileStream, Encoding.Default))
+                using (var streamWriter = new StreamWriter(fileStream, new UTF8Encoding(false)))
                 {
                     streamWriter.Write(json);
                 }

@@ -252,9 +252,9 @@ namespace DaldaLor.Code
             string jsonSettings = JsonConvert.SerializeObject(groupSettings);
             using (FileStream outputStream = new FileStream(fiOutfile.FullName, FileMode.Create, FileAccess.Write, FileShare.Read))
             {
-                // Encoding.Default is the system ANSI code page, and the readers use the
-                // StreamReader default, so non-ASCII text may not round-trip.
-                StreamWriter StreamWrite = new StreamWriter(outputStream, Encoding.Default);
+                // UTF-8 matches the StreamReader default used by the readers, so non-ASCII
+                // text round-trips.
+                StreamWriter StreamWrite = new StreamWriter(outputStream, new UTF8Encoding(false));
                 StreamWrite.Write(jsonSettings);
                 StreamWrite.Close();
             }
