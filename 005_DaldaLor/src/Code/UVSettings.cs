@@ -363,6 +363,7 @@ namespace DaldaLor.Code
             {
                 throw new ArgumentOutOfRangeException("Profile Name", "Profile name " + profileName + " does not exist.");
             }
+            Profiles[profileName] = src;
             return src;
         }
     }
