@@ -118,7 +118,8 @@ namespace DaldaLor.Forms
                 }
 
                 if (customField.SupportSpecialCharacters)
-                    regexPattern += string.Join("", SettingsManager.SETTINGS.SupportedSpecialCharacters);
+                    regexPattern += string.Concat(string.Join("", SettingsManager.SETTINGS.SupportedSpecialCharacters)
+                        .Select(ch => "\\]^-[".IndexOf(ch) >= 0 ? "\\" + ch : ch.ToString()));
 
                 regexPattern += "]*$";
 
