@@ -72,9 +72,10 @@ namespace DaldaLor.Forms
             // schedule ends.
             while (isSentinelReady)
             {
-                AddProgressBar(10);
+                AddProgressBar(5);
                 if (InvokeRequired)
                 { this.Invoke(new Action(() => { ClosePopup(); })); }
+                break;
             }
         }
 
