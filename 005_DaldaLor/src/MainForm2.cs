@@ -1421,7 +1421,10 @@ namespace DaldaLor
 
             string summary = string.Empty;
             summary = " " + workingReport.ToString() + " ";
-            lblExceptionMessage.Text += summary;
+            Invoke((MethodInvoker)(() =>
+            {
+                lblExceptionMessage.Text += summary;
+            }));
         }
 
         private void BackgroundWorkerReport_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
@@ -1492,7 +1495,10 @@ namespace DaldaLor
 
             string summary = string.Empty;
             summary = " " + workingSample.ToString() + " ";
-            lblExceptionMessage.Text += summary;
+            Invoke((MethodInvoker)(() =>
+            {
+                lblExceptionMessage.Text += summary;
+            }));
         }
 
         private void BtnAbout_Click(object sender, EventArgs e)
