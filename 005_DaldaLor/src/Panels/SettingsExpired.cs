@@ -156,8 +156,8 @@ namespace DaldaLor.Panels
         }
 
         /// <summary>
-        /// Choosing "within" stores only the unit. The range itself is stored when the spinner
-        /// value changes.
+        /// Choosing "within" stores the unit and the spinner's shown value as the range. Later
+        /// spinner changes store the range again.
         /// </summary>
         private void RadAcceptExpiredWithin_ToggleStateChanged(object sender, Telerik.WinControls.UI.StateChangedEventArgs args)
         {
@@ -166,6 +166,7 @@ namespace DaldaLor.Panels
             this.listTimeUnits.Enabled = choosen;
             if (choosen)
             {
+                SettingsManager.SETTINGS.ExpiredIdAcceptRange = (int)this.spinExpiredTime.Value;
                 if (listTimeUnits.SelectedValue != null)
                 { 
                     SettingsManager.SETTINGS.ExpiredIdAcceptRangeType = (EnumRangeType)listTimeUnits.SelectedValue;
