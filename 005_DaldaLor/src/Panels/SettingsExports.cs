@@ -421,10 +421,11 @@ namespace DaldaLor.Panels
                 currentTemplate.Fields = GetSelectedFieldsFromList();
                 currentTemplate.SaveToLocation = radSaveToLocation.Value;
 
-                // The last-export date is copied from the stored record of the selected grid row,
-                // so saving does not overwrite it. If rows exist but none is selected, First()
-                // throws and the generic catch reports it.
-                if (gridTemplates.Rows.Any())
+                // The last-export date is copied from the stored record of the selected grid row
+                // when that row is the template being saved, so saving does not overwrite it. If
+                // rows exist but none is selected, First() throws and the generic catch reports it.
+                if (gridTemplates.Rows.Any()
+                    && gridTemplates.SelectedRows.First().Cells["id"].Value.ToString() == Convert.ToString(currentTemplate.Id))
                 {
                     var session = UVDBMgr.GetExportTemplateById(gridTemplates.SelectedRows.First().Cells["id"].Value.ToString());
                     currentTemplate.LastExportedOn = session.LastExportedOn;
@@ -498,7 +499,10 @@ namespace DaldaLor.Panels
                     "Export Template Management",
                     MessageBoxButtons.YesNoCancel);
                 if (ret == DialogResult.Yes)
+                {
                     DoSave();
+                    e.Cancel = isDirty;
+                }
                 else if (ret == DialogResult.No)
                     e.Cancel = false;
                 else if (ret == DialogResult.Cancel)
@@ -541,6 +545,7 @@ namespace DaldaLor.Panels
                     UVDBMgr.DeleteExportTemplateById(id);
                     // The form is cleared so it does not show the deleted template's values.
                     ClearEditForm();
+                    isDirty = false;
                     MessageBox.Show("Export Template deleted.", "Delete Template", MessageBoxButtons.OK);
 
                     // An empty name reselects the first remaining row, if there is one.
