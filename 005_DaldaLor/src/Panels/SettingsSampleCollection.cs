@@ -59,10 +59,10 @@ namespace DaldaLor.Panels
             this.radSaveToLocation.ValueChanged += new System.EventHandler(this.RadSaveToLocation_ValueChanged);
 
             this.tglPurgeSample.ValueChanged += new System.EventHandler(this.TgltglPurgeSample_ValueChanged);
-            this.listSamplePurge.SelectedValueChanged += new System.EventHandler(this.SelectPurgeTime);
-            this.spinSampleNumberUntil.ValueChanged += new System.EventHandler(this.SelectPurgeTime);
             this.listSamplePurge.Text = SettingsManager.SETTINGS.PurgeDocsSampleTimeLapse;
             this.spinSampleNumberUntil.Value = SettingsManager.SETTINGS.PurgeDocsSampleTimeNum;
+            this.listSamplePurge.SelectedValueChanged += new System.EventHandler(this.SelectPurgeTime);
+            this.spinSampleNumberUntil.ValueChanged += new System.EventHandler(this.SelectPurgeTime);
             // An empty stored time lapse is treated as "Days", and the item with Id 0 is selected.
             if(listSamplePurge.Text == "" || listSamplePurge.Text == "Days")
             {
@@ -109,6 +109,10 @@ namespace DaldaLor.Panels
                 }
 
             }
+
+            this.radAll.Enabled = this.tglSampleAutoCollect.Value;
+            this.radFilterIDs.Enabled = this.tglSampleAutoCollect.Value;
+            this.SetFiltersEnabled();
 
             this.tglPurgeSample.Value = SettingsManager.SETTINGS.SamplePurgeToggle;
             // The number and unit of the purge period can only be edited while purging is on.

@@ -48,6 +48,9 @@ namespace DaldaLor.Panels
             }
             tglEnableXactReports.Value = SettingsManager.SETTINGS.EnableReportCollection;
             tglXactReportAutoCollect.Value = SettingsManager.SETTINGS.ReportAutoCollect;
+            radAll.Enabled = tglXactReportAutoCollect.Value;
+            radFilterIDs.Enabled = tglXactReportAutoCollect.Value;
+            SetFiltersEnabled();
 
             tglEncrypt.Value = SettingsManager.SETTINGS.UseEncryptedPDF;
             txtPassword.Value = SettingsManager.SETTINGS.PdfPassword;
