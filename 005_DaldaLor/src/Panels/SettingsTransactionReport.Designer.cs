@@ -159,7 +159,7 @@ namespace DaldaLor.Panels
             this.radSaveToLocation.Name = "radSaveToLocation";
             this.radSaveToLocation.Size = new System.Drawing.Size(350, 20);
             this.radSaveToLocation.TabIndex = 12;
-            this.radSaveToLocation.DialogType = Telerik.WinControls.UI.BrowseEditorDialogType.OpenFileDialog;
+            this.radSaveToLocation.DialogType = Telerik.WinControls.UI.BrowseEditorDialogType.RadOpenFolderDialog;
             this.radSaveToLocation.ReadOnly = false;
             // 
             // saveTransRepLocBtn
