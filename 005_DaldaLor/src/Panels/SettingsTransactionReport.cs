@@ -93,16 +93,15 @@ namespace DaldaLor.Panels
                                         .Select(v => new { Id = (int)v, Value = v.ToString() })
                                         .ToList();
 
-            // These purge handlers are attached before the stored purge values are applied below.
-            // Any change made by those assignments raises a handler that writes the values back
-            // and saves.
-            tglPurgeTransactions.ValueChanged += TglPurgeTransaction_ValueChanged;
-            listTransactionsPurge.SelectedValueChanged += SelectTransactionPurgeTime;
-            spinTransactionNumberUntil.ValueChanged += SelectTransactionPurgeTime;
-
             listTransactionsPurge.Text = SettingsManager.SETTINGS.PurgeDocsTransactionTimeLapse;
             spinTransactionNumberUntil.Value = SettingsManager.SETTINGS.PurgeDocsTransactionTimeNum;
             tglPurgeTransactions.Value = SettingsManager.SETTINGS.TransactionPurgeToggle;
+
+            // These purge handlers are attached after the stored purge values are applied above,
+            // so those assignments do not write the values back and save.
+            tglPurgeTransactions.ValueChanged += TglPurgeTransaction_ValueChanged;
+            listTransactionsPurge.SelectedValueChanged += SelectTransactionPurgeTime;
+            spinTransactionNumberUntil.ValueChanged += SelectTransactionPurgeTime;
 
             spinTransactionNumberUntil.Enabled = tglPurgeTransactions.Value;
             listTransactionsPurge.Enabled = tglPurgeTransactions.Value;
@@ -146,7 +145,7 @@ namespace DaldaLor.Panels
         private void RadSaveToLocation_ValueChanged(object sender, EventArgs e)
         {
             SettingsManager.SETTINGS.ReportSaveToPath = this.radSaveToLocation.Value;
-            radSaveToLocation.DialogType = Telerik.WinControls.UI.BrowseEditorDialogType.OpenFileDialog;
+            radSaveToLocation.DialogType = Telerik.WinControls.UI.BrowseEditorDialogType.FolderBrowseDialog;
             radSaveToLocation.ReadOnly = false;
             UVSettingMgr.Save(SettingsManager.SETTINGS, true);
         }
