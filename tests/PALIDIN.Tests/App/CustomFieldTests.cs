@@ -33,6 +33,11 @@ namespace PALIDIN.Tests.App
                 DoNotSupportCertainCharacters = true, UnsupportedCharacters = new List<string> { "x" } };
             Assert.True(Valid(alpha, "Ab 12"));
             Assert.False(Valid(alpha, "box"));
+
+            // Every supported special character counts as itself, also those a character class treats apart.
+            var special = new CustomField { CustomFieldType = EnumCustomFieldType.Numeric, MinFieldLength = 1, MaxFieldLength = 10, SupportSpecialCharacters = true };
+            Assert.True(Valid(special, @"1\2]-^["));
+            Assert.False(Valid(special, "12a"));
         }
 
         [Fact]

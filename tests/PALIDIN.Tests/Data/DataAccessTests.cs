@@ -103,11 +103,11 @@ namespace PALIDIN.Tests.Data
         public void AutomaticSampleIsNamedByThePatternAndRecordedForThePurge()
         {
             UVSettings settings = SettingsManager.SETTINGS;
-            settings.ReportNamingElements = new List<string> { "Document Number", "Lobby" };
+            settings.ReportNamingElements = new List<string> { "Document Number", "Lobby", "Transaction Date" };
             settings.SampleSaveToPath = folder;
             settings.SampleAutoCollect = true;
             string number = "S" + Guid.NewGuid().ToString("N").Substring(0, 8);
-            var engine = new ScannedDrarimex(Scan(DateTime.Now, number));
+            var engine = new ScannedDrarimex(Scan(new DateTime(2024, 3, 4, 21, 30, 0), number));
             Program.ENGINE = engine;
             byte[] sample = { 1, 2, 3, 4 };
             // What the engine's sample-processing event hands to the adapter.
@@ -116,7 +116,8 @@ namespace PALIDIN.Tests.Data
 
             string message = presenter.SaveSample(string.Empty);
 
-            string expected = Path.Combine(folder, number + "_Lobby.vpk");
+            // The date is named on a 24-hour clock.
+            string expected = Path.Combine(folder, number + "_Lobby_202403042130.vpk");
             Assert.Contains(expected, message);
             Assert.Equal(sample, File.ReadAllBytes(expected));
             SavedDocuments row = new PurgeDataAcces().GetSavedDocuments("Sample").Single(d => d.Path == expected);

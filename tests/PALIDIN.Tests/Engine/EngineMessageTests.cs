@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO.Pipes;
 using System.Reflection;
 using System.Text;
+using System.Threading;
 using System.Threading.Tasks;
 using ELDAVAN;
 using Engine.SDK;
@@ -55,7 +56,12 @@ namespace PALIDIN.Tests.Engine
             var pipeName = Guid.NewGuid() + image.Length.ToString();
             using (var server = new NamedPipeServerStream(pipeName, PipeDirection.InOut, 1, PipeTransmissionMode.Byte, PipeOptions.Asynchronous))
             {
-                Task served = server.WaitForConnectionAsync().ContinueWith(t => { server.Write(image, 0, image.Length); server.Flush(); });
+                // The image arrives in two writes, as a pipe may hand a large one on in pieces.
+                Task served = server.WaitForConnectionAsync().ContinueWith(t =>
+                {
+                    server.Write(image, 0, 3); server.Flush(); Thread.Sleep(200);
+                    server.Write(image, 3, image.Length - 3); server.Flush();
+                });
                 Receive("{\"Method\":\"ProcessingComplete\",\"Parameter\":{\"$id\":\"1\"," +
                     "\"_classificationInfo\":{\"$id\":\"2\",\"Country\":\"United States\",\"ClassName\":1}," +
                     "\"_processedImages\":[{\"$id\":\"3\",\"PageName\":1,\"LightSource\":0,\"ImageType\":0,\"PageNumber\":1,\"Data\":\"" + Convert.ToBase64String(Encoding.UTF8.GetBytes(pipeName)) + "\"}]," +
@@ -90,10 +96,12 @@ namespace PALIDIN.Tests.Engine
         }
 
         [Fact]
-        public void UnknownOrNamelessMethod_IsDroppedAndParameterlessEventStillArrives()
+        public void UnknownNamelessOrMalformedMessage_IsDroppedAndParameterlessEventStillArrives()
         {
             Receive("{\"Method\":\"NoSuchEvent\",\"Parameter\":{\"Property\":\"LicenseKey\",\"Value\":\"X\"}}");
             Receive("{\"Method\":\" \",\"Parameter\":null}");
+            Receive("not json");
+            Receive("{\"Method\":\"PropertyChanged\",\"Parameter\":null}");
             Receive("{\"Method\":\"ScanStarted\",\"Parameter\":null}");
 
             var (name, arg) = Assert.Single(events);

@@ -198,6 +198,8 @@ namespace PALIDIN.Tests.Jobs
             {
                 Ui.Part<RadToggleSwitch>(panel, "tglAcceptExpireId").Value = true;
                 Ui.Part<RadRadioButton>(panel, "radAcceptExpiredWithin").ToggleState = ToggleState.On;
+                // The range the spinner shows is stored at once, so "within" no longer reads as "always".
+                Assert.Equal(0, Saved().ExpiredIdAcceptRange);
                 Ui.Part<RadSpinEditor>(panel, "spinExpiredTime").Value = 30;
                 Ui.Part<RadToggleSwitch>(panel, "tglReportExpiringId").Value = true;
                 Ui.Part<RadSpinEditor>(panel, "spinTimeExpiring").Value = 60;
@@ -259,6 +261,31 @@ namespace PALIDIN.Tests.Jobs
             Assert.True(saved.TransactionPurgeToggle);
             Assert.Equal(3, saved.PurgeDocsTransactionTimeNum);
             Assert.Equal("Days", saved.PurgeDocsTransactionTimeLapse);
+        }
+
+        [Fact]
+        public void SampleAndReportPanelsOpenOnTheStoredPurgeAgeFiltersAndFolderPicker()
+        {
+            UVSettings s = SettingsManager.SETTINGS;
+            (s.PurgeDocsSampleTimeLapse, s.PurgeDocsSampleTimeNum) = ("Months", 2);
+            (s.PurgeDocsTransactionTimeLapse, s.PurgeDocsTransactionTimeNum) = ("Weeks", 3);
+            UVSettingMgr.Save(s);
+            var samples = new SettingsSampleCollection();
+            using (Ui.Shown(samples))
+            {
+                // Auto-collect is off, so its filters are too.
+                Assert.False(Ui.Part<RadRadioButton>(samples, "radAll").Enabled);
+            }
+            var reports = new SettingsTransactionReport();
+            using (Ui.Shown(reports))
+            {
+                Assert.False(Ui.Part<RadCheckBox>(reports, "chkPassed").Enabled);
+                RadBrowseEditor location = Ui.Part<RadBrowseEditor>(reports, "radSaveToLocation");
+                location.Value = folder;
+                Assert.NotEqual(BrowseEditorDialogType.OpenFileDialog, location.DialogType);
+            }
+            Assert.Equal(("Months", 2), (Saved().PurgeDocsSampleTimeLapse, Saved().PurgeDocsSampleTimeNum));
+            Assert.Equal(("Weeks", 3), (Saved().PurgeDocsTransactionTimeLapse, Saved().PurgeDocsTransactionTimeNum));
         }
 
         [Fact]
@@ -402,14 +429,14 @@ namespace PALIDIN.Tests.Jobs
         }
 
         [Fact]
-        public void ExportWritesTheRangesRecordsAsXmlAndJsonInTheTemplatesOrder()
+        public void ExportWritesTheRangesRecordsAsXmlJsonAndCsvInTheTemplatesOrder()
         {
             var day = new DateTime(2092, 5, 6, 10, 0, 0);
-            UVDBMgr.InsertTransaction(new HistoryDocument { TransactionDate = day, Result = "Passed", DocumentNumber = "N-" + tag, Surname = "JEFFERSON" });
+            UVDBMgr.InsertTransaction(new HistoryDocument { TransactionDate = day, Result = "Passed", DocumentNumber = "N-" + tag, Surname = "JEFFERSON, JR" });
             UVDBMgr.InsertTransaction(new HistoryDocument { TransactionDate = day.AddDays(5), Result = "Failed", DocumentNumber = "OUT-" + tag });
             try
             {
-                foreach (string format in new[] { "XML", "JSON" })
+                foreach (string format in new[] { "XML", "JSON", "CSV" })
                 {
                     UVDBMgr.UpsertExportTemplate(new ExportTemplate { Name = format + "-" + tag, ExportFormat = format, Fields = "Surname|Document Number|Result", SaveToLocation = folder, CreatedOn = DateTime.Now });
                 }
@@ -423,7 +450,10 @@ namespace PALIDIN.Tests.Jobs
 
                 JArray json = JArray.Parse(File.ReadAllText(Run("JSON")));
                 Assert.Equal(new[] { "Surname", "DocumentNumber", "Result" }, ((JObject)json.Single()).Properties().Select(p => p.Name));
-                Assert.Equal("JEFFERSON", (string)json[0]["Surname"]);
+                Assert.Equal("JEFFERSON, JR", (string)json[0]["Surname"]);
+
+                // A value holding a comma is quoted, so the CSV keeps its three columns.
+                Assert.Equal($"\"JEFFERSON, JR\",N-{tag},Passed", File.ReadAllLines(Run("CSV"))[1]);
             }
             finally
             {
