@@ -653,8 +653,8 @@ namespace DaldaLor
             
             GetTenantId(LicenseSettings.AcuantLicenseKey, Program.ENGINE.ToString());
 
-            UVHealthChecker.DoUnitHealthCheck(Program.ENGINE.GetEngineLibraryVersion(), Program.ENGINE.GetEngineServiceVersion(), LicenseSettings.AcuantLicenseKey, Program.ENGINE.EngineType.ToString(), LicenseSettings.AcuantLicenseKeyExpirationDateGlobal); // 1013-191 - Unit health check
-            GetLicenseExpirationDate(); // US-1013 Upsert Expiration date into local database 
+            UVHealthChecker.DoUnitHealthCheck(Program.ENGINE.GetEngineLibraryVersion(), Program.ENGINE.GetEngineServiceVersion(), LicenseSettings.AcuantLicenseKey, Program.ENGINE.EngineType.ToString(), LicenseSettings.AcuantLicenseKeyExpirationDateGlobal);
+            GetLicenseExpirationDate(); // Upserts the expiration date into the local database
 
             if (Program.ENGINE.EngineType == enumEngines.Acuant)
             {
@@ -691,7 +691,7 @@ namespace DaldaLor
                 // A tenant lookup happens only when no tenant id is stored. An id that already
                 // exists is never replaced here.
                 if (!(t.TenantId != null))
-                { // 1013-138 Use RestAPISoapKey or local files to get TenantId
+                { // Looks the tenant up by the engine licence key
                     Guid ffcustomerId = QUATAVOUtility.GetRalvaZaCustomerByDocEngineKey(acuantLicenseKey, doc_engine);
 
                     // Guid.Empty means no customer was found for the key. Nothing is saved in that
@@ -707,7 +707,7 @@ namespace DaldaLor
                 }
             }
             catch (Exception ex)
-            { // 1013-138 Log only in case exception.
+            {
                 logger.Warn("Error retriving Tenant Id " + ex.Message);
             }
         }
@@ -721,7 +721,7 @@ namespace DaldaLor
             LocalDataAccess localData = new LocalDataAccess();
             ExpirationDate expirationDate = localData.GetLicenseExpiration();
             expirationDate.ExpirationDateValue = LicenseSettings.AcuantLicenseKeyExpirationDateGlobal;
-            expirationDate.PalidinVersion = Program.RELEASE_VERSION; // 1013-550 Version hardcoded, US1013-552 added constant to version
+            expirationDate.PalidinVersion = Program.RELEASE_VERSION;
             expirationDate.UnitId = QUATAVOUtility.GetPALIDINUnitKey();
             expirationDate.AutoUpdatesEnabled = SettingsManager.SETTINGS.EnableAutoUpdate;
             localData.UpsertExpirationDate(expirationDate);
@@ -1096,7 +1096,7 @@ namespace DaldaLor
                 });
 
                 generalResultsPanel.Dispose();
-                generalResultsPanel = new ResultsGeneral(); //1013-72 Fade List In/Out
+                generalResultsPanel = new ResultsGeneral();
                 pvpResultsMain.Controls.Add(generalResultsPanel);
                 generalResultsPanel.Dock = DockStyle.Fill;
                 generalResultsPanel.SetResults();
@@ -1393,7 +1393,6 @@ namespace DaldaLor
 
         private void DoWorkReport(DateTime scanDate, PalidinAuthResult result, bool reportAutoCollect, EnumSettingsFilters reportFilters)
         {
-            // 1013-551 - Fixing the order of the method execution issue that was appearing after the introduction of the new Enterprice feature
             int i = 0;
             // DoWorkSample runs first on the same task and sets isSampleSaved. If no sample was
             // available, the flag stays false from the reset before the task, so this loop gives
@@ -1650,7 +1649,7 @@ namespace DaldaLor
                     }
                     
                 }
-                catch (Exception e) // 1013-307 An error occurred when scanning with the DL camera facing down. The problem identified was that the element was already removed from the tabview.
+                catch (Exception e) // The element may already have been removed from the tab view.
                 {
                     MessageBox.Show(e.ToString());
                 }
