@@ -12,7 +12,7 @@ namespace DaldaLor.Code
         /// </summary>
         public static FileInfo NextFileName(string filename)
         {
-            int pid = 1;
+            int number = 1;
             string directory = Path.GetDirectoryName(filename);
             string onlyFilename = Path.GetFileNameWithoutExtension(filename) + "({0})";
             string extension = Path.GetExtension(filename);
@@ -48,7 +48,7 @@ namespace DaldaLor.Code
             // becomes "a(1).txt", then "a(2).txt".
             while (File.Exists(filename))
             {
-                filename = Path.Combine(directory, string.Format(onlyFilename, pid++) + extension);
+                filename = Path.Combine(directory, string.Format(onlyFilename, number++) + extension);
             }
             return new FileInfo(filename);
         }
@@ -92,12 +92,12 @@ namespace DaldaLor.Code
         /// </summary>
         static string GetNextFilename(string pattern)
         {
-            string tmp = string.Format(pattern, 1);
-            if (tmp == pattern)
+            string first = string.Format(pattern, 1);
+            if (first == pattern)
                 throw new ArgumentException("The pattern must include an index place-holder", "pattern");
 
-            if (!File.Exists(tmp))
-                return tmp; // short-circuit if no matches
+            if (!File.Exists(first))
+                return first; // short-circuit if no matches
 
             int min = 1, max = 2; // min is inclusive, max is exclusive/untested
 

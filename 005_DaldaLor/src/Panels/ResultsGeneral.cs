@@ -283,9 +283,9 @@ namespace DaldaLor.Panels
             // single placeholder row stands in when there are none.
             if (RESULTS.OVERRIDE_ATTENTIONS.Any())
             {
-                foreach (ResultOverrideDescriptor oVERRIDE_ATTENTION in RESULTS.OVERRIDE_ATTENTIONS)
+                foreach (ResultOverrideDescriptor attention in RESULTS.OVERRIDE_ATTENTIONS)
                 {
-                    gridAttentionMessages.Rows.Add($"{oVERRIDE_ATTENTION.Result} - {oVERRIDE_ATTENTION.Description}");
+                    gridAttentionMessages.Rows.Add($"{attention.Result} - {attention.Description}");
                 }
             }
             else
@@ -427,27 +427,27 @@ namespace DaldaLor.Panels
             }
 
             List<BasicImage> allDocumentImages = Program.ENGINE.GetAllDocumentImages(true);
-            F(lblFullName, EnumUVFields.Fullname, Program.ENGINE.GetFieldValue(Program.ENGINE.UVFields.FullName));
+            ShowField(lblFullName, EnumUVFields.Fullname, Program.ENGINE.GetFieldValue(Program.ENGINE.UVFields.FullName));
             DateTime? fieldValueDate = Program.ENGINE.GetFieldValueDate(Program.ENGINE.UVFields.DateOfBirth);
             if (fieldValueDate.HasValue)
             {
-                F(lblBirthDate, EnumUVFields.DateOfBirth, fieldValueDate.Value.ToShortDateString());
-                F(lblAge, EnumUVFields.DateOfBirth, $"{SystemExtensions.Age(fieldValueDate.Value)} years");
+                ShowField(lblBirthDate, EnumUVFields.DateOfBirth, fieldValueDate.Value.ToShortDateString());
+                ShowField(lblAge, EnumUVFields.DateOfBirth, $"{SystemExtensions.Age(fieldValueDate.Value)} years");
             }
             else
             {
-                F(lblBirthDate, EnumUVFields.DateOfBirth, string.Empty);
-                F(lblAge, EnumUVFields.DateOfBirth, string.Empty);
+                ShowField(lblBirthDate, EnumUVFields.DateOfBirth, string.Empty);
+                ShowField(lblAge, EnumUVFields.DateOfBirth, string.Empty);
             }
 
             DateTime? fieldValueDate2 = Program.ENGINE.GetFieldValueDate(Program.ENGINE.UVFields.ExpirationDate);
             if (fieldValueDate2.HasValue)
             {
-                F(lblDateExpired, EnumUVFields.ExpirationDate, fieldValueDate2.Value.ToString("d"));
+                ShowField(lblDateExpired, EnumUVFields.ExpirationDate, fieldValueDate2.Value.ToString("d"));
             }
             else
             {
-                F(lblDateExpired, EnumUVFields.ExpirationDate, string.Empty);
+                ShowField(lblDateExpired, EnumUVFields.ExpirationDate, string.Empty);
             }
 
             // The expiry date is compared with the current date and time. An expiry parsed at
@@ -465,14 +465,14 @@ namespace DaldaLor.Panels
 
             // The issue date's visibility follows the ExpirationDate display flag, not a flag of
             // its own. A missing issue date passes null as the text.
-            F(lblDateIssued, EnumUVFields.ExpirationDate, Program.ENGINE.GetFieldValueDate(Program.ENGINE.UVFields.IssueDate)?.ToShortDateString());
-            F(lblGender, EnumUVFields.Sex, Program.ENGINE.GetFieldValue(Program.ENGINE.UVFields.Sex));
-            F(lblDocNumber, EnumUVFields.DocumentNumber, Program.ENGINE.GetFieldValue(Program.ENGINE.UVFields.DocumentNumber));
-            F(lblHair, EnumUVFields.HairAndEye, Program.ENGINE.GetFieldValue(Program.ENGINE.UVFields.HairColor));
-            F(lblEyes, EnumUVFields.HairAndEye, Program.ENGINE.GetFieldValue(Program.ENGINE.UVFields.EyeColor));
-            F(lblHeight, EnumUVFields.HeightAndWeight, Program.ENGINE.GetFieldValue(Program.ENGINE.UVFields.Height));
-            F(lblWeight, EnumUVFields.HeightAndWeight, Program.ENGINE.GetFieldValue(Program.ENGINE.UVFields.Weight));
-            F(lblFullAddress, EnumUVFields.Address, QUATAVOUtility.FormatAddressWithNewLines(Program.ENGINE.GetFieldValue(Program.ENGINE.UVFields.AddressLine1), string.Empty, Program.ENGINE.GetFieldValue(Program.ENGINE.UVFields.AddressCity), Program.ENGINE.GetFieldValue(Program.ENGINE.UVFields.AddressState), Program.ENGINE.GetFieldValue(Program.ENGINE.UVFields.AddressPostalCode), Program.ENGINE.GetFieldValue(Program.ENGINE.UVFields.AddressCountry)));
+            ShowField(lblDateIssued, EnumUVFields.ExpirationDate, Program.ENGINE.GetFieldValueDate(Program.ENGINE.UVFields.IssueDate)?.ToShortDateString());
+            ShowField(lblGender, EnumUVFields.Sex, Program.ENGINE.GetFieldValue(Program.ENGINE.UVFields.Sex));
+            ShowField(lblDocNumber, EnumUVFields.DocumentNumber, Program.ENGINE.GetFieldValue(Program.ENGINE.UVFields.DocumentNumber));
+            ShowField(lblHair, EnumUVFields.HairAndEye, Program.ENGINE.GetFieldValue(Program.ENGINE.UVFields.HairColor));
+            ShowField(lblEyes, EnumUVFields.HairAndEye, Program.ENGINE.GetFieldValue(Program.ENGINE.UVFields.EyeColor));
+            ShowField(lblHeight, EnumUVFields.HeightAndWeight, Program.ENGINE.GetFieldValue(Program.ENGINE.UVFields.Height));
+            ShowField(lblWeight, EnumUVFields.HeightAndWeight, Program.ENGINE.GetFieldValue(Program.ENGINE.UVFields.Weight));
+            ShowField(lblFullAddress, EnumUVFields.Address, QUATAVOUtility.FormatAddressWithNewLines(Program.ENGINE.GetFieldValue(Program.ENGINE.UVFields.AddressLine1), string.Empty, Program.ENGINE.GetFieldValue(Program.ENGINE.UVFields.AddressCity), Program.ENGINE.GetFieldValue(Program.ENGINE.UVFields.AddressState), Program.ENGINE.GetFieldValue(Program.ENGINE.UVFields.AddressPostalCode), Program.ENGINE.GetFieldValue(Program.ENGINE.UVFields.AddressCountry)));
 
             // With no images, both picture boxes are left untouched.
             if (allDocumentImages.Count <= 0)
@@ -520,7 +520,7 @@ namespace DaldaLor.Panels
         /// in its own panel, so that hiding the panel closes the gap in the flow layout without
         /// hiding other fields.
         /// </summary>
-        private void F(RadLabel l, EnumUVFields f, string val)
+        private void ShowField(RadLabel l, EnumUVFields f, string val)
         {
             if (SettingsManager.SETTINGS.SelectedDisplayFields.HasFlag(f))
             {

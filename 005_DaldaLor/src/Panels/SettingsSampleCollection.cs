@@ -58,7 +58,7 @@ namespace DaldaLor.Panels
             this.tglSampleAutoCollect.ValueChanged += new System.EventHandler(this.TglSampleAutoCollect_ValueChanged);
             this.radSaveToLocation.ValueChanged += new System.EventHandler(this.RadSaveToLocation_ValueChanged);
 
-            this.tglPurgeSample.ValueChanged += new System.EventHandler(this.TgltglPurgeSample_ValueChanged);
+            this.tglPurgeSample.ValueChanged += new System.EventHandler(this.TglPurgeSample_ValueChanged);
             this.listSamplePurge.Text = SettingsManager.SETTINGS.PurgeDocsSampleTimeLapse;
             this.spinSampleNumberUntil.Value = SettingsManager.SETTINGS.PurgeDocsSampleTimeNum;
             this.listSamplePurge.SelectedValueChanged += new System.EventHandler(this.SelectPurgeTime);
@@ -258,7 +258,7 @@ namespace DaldaLor.Panels
             UVSettingMgr.Save(SettingsManager.SETTINGS, true);
         }
 
-        private void TgltglPurgeSample_ValueChanged(object sender, System.EventArgs e)
+        private void TglPurgeSample_ValueChanged(object sender, System.EventArgs e)
         {
             bool purgeTool = this.tglPurgeSample.Value;
             this.spinSampleNumberUntil.Enabled = purgeTool;

@@ -21,40 +21,40 @@ namespace DaldaLor.Code.DocEngines
         {
             try
             {
-                System.Text.StringBuilder NamingConvention = new System.Text.StringBuilder();
+                System.Text.StringBuilder fileName = new System.Text.StringBuilder();
 
                 foreach (var partname in namingConvention)
                 {
-                    string pvote = string.Empty;
+                    string partValue = string.Empty;
                     if (Program.ENGINE.UVFields.IsField(partname))
                     {
                         // Any field whose name contains "date" is formatted as yyyyMMddHHmm. Note
                         // that HH is a 24-hour clock.
                         if (partname.ToLower().Contains("date"))
                         {
-                            pvote = Program.ENGINE.GetFieldValueDateString(partname, "yyyyMMddHHmm");
+                            partValue = Program.ENGINE.GetFieldValueDateString(partname, "yyyyMMddHHmm");
                         }
                         else
                         {
-                            pvote = Program.ENGINE.GetFieldValue(partname);
+                            partValue = Program.ENGINE.GetFieldValue(partname);
                         }
                     }
                     else
                     {
-                        pvote = partname;
+                        partValue = partname;
                     }
                     // Empty values are skipped so no doubled underscores appear, e.g. parts
                     // [DocumentNumber, "X"] with an empty number give "X.ext".
-                    if (!string.IsNullOrEmpty(pvote))
+                    if (!string.IsNullOrEmpty(partValue))
                     {
-                        if (NamingConvention.Length > 0)
-                            NamingConvention.Append("_");
-                        NamingConvention.Append(pvote);
+                        if (fileName.Length > 0)
+                            fileName.Append("_");
+                        fileName.Append(partValue);
                     }
                 }
-                NamingConvention.Append(extension);
+                fileName.Append(extension);
 
-                return NamingConvention.ToString();
+                return fileName.ToString();
             }
             catch (Exception ex)
             {
