@@ -234,8 +234,8 @@ namespace DaldaLor
                     FileInfo file = new FileInfo(purgeDocsTransaction.Path);
                     // Weeks are converted to days. For example, 2 weeks gives a cutoff 14 days
                     // back.
-                    int timeNumTransactionInWeeks = purgeDocsTransactionTimeNum * 7;
-                    if (file.CreationTime < DateTime.Now.AddDays(-timeNumTransactionInWeeks))
+                    int daysBack = purgeDocsTransactionTimeNum * 7;
+                    if (file.CreationTime < DateTime.Now.AddDays(-daysBack))
                     {
                         try
                         {
@@ -343,8 +343,8 @@ namespace DaldaLor
                 {
                     ObjectId purgeDocsSampleId = purgeDocsSample.Id;
                     FileInfo file = new FileInfo(purgeDocsSample.Path);
-                    int timeNumSampleInWeeks = purgeDocsSampleTimeNum * 7;
-                    if (file.CreationTime < DateTime.Now.AddDays(-timeNumSampleInWeeks))
+                    int daysBack = purgeDocsSampleTimeNum * 7;
+                    if (file.CreationTime < DateTime.Now.AddDays(-daysBack))
                     {
                         try
                         {
@@ -1418,8 +1418,7 @@ namespace DaldaLor
             }
             else { workingReport = string.Empty;}
 
-            string summary = string.Empty;
-            summary = " " + workingReport.ToString() + " ";
+            string summary = " " + workingReport + " ";
             Invoke((MethodInvoker)(() =>
             {
                 lblExceptionMessage.Text += summary;
@@ -1492,8 +1491,7 @@ namespace DaldaLor
             }
             else { workingSample = string.Empty; isSampleSaved = true; }
 
-            string summary = string.Empty;
-            summary = " " + workingSample.ToString() + " ";
+            string summary = " " + workingSample + " ";
             Invoke((MethodInvoker)(() =>
             {
                 lblExceptionMessage.Text += summary;

@@ -777,20 +777,20 @@ namespace DaldaLor.Code
         /// </summary>
         public static string GenerateDocumentLocator(string baseGuid)
         {
-            var sb = baseGuid.ToString().ToUpper().Substring(9, 9);
+            var code = baseGuid.ToUpper().Substring(9, 9);
 
             int checkDigitsValue = 0;
-            var substring = sb.ToUpper().ToCharArray();
-            var x = "ABCDEFGHIJKLMNOPQRSTUVWXYZ*@#";
+            var chars = code.ToCharArray();
+            var alphabet = "ABCDEFGHIJKLMNOPQRSTUVWXYZ*@#";
 
-            for (int i = 0; i < substring.Length; i++)
+            for (int i = 0; i < chars.Length; i++)
             {
                 int num;
-                if (!int.TryParse(substring[i].ToString(), out num))
+                if (!int.TryParse(chars[i].ToString(), out num))
                 {
                     // Letters map from A=10 upward, and '*', '@', '#' map to 36–38. The hyphen is
                     // not found, so it maps to -1+10=9.
-                    num = x.IndexOf(substring[i]) + 10;
+                    num = alphabet.IndexOf(chars[i]) + 10;
                 }
 
                 if (i % 2 != 0)
@@ -808,7 +808,7 @@ namespace DaldaLor.Code
             // and 40 gives 0.
             var checkDigit = (10 - (checkDigitsValue % 10)) % 10;
 
-            return string.Format("{0}-{1}", sb, checkDigit);
+            return string.Format("{0}-{1}", code, checkDigit);
         }
 
         /// <summary>

@@ -83,7 +83,7 @@ namespace DaldaLor.Panels
             this.tglAutoClearTransactionResult.Value = SettingsManager.SETTINGS.EnableAutoClearTransactionResult;
             // An unset auto-clear delay shows as 120 seconds.
             this.intClearSeconds.Value = SettingsManager.SETTINGS.AutoClearTransactionResult ?? 120;
-            this.spinThreshold.Value = (int)SettingsManager.TOPSETTINGS.ScannerUsageThreshold;
+            this.spinThreshold.Value = SettingsManager.TOPSETTINGS.ScannerUsageThreshold;
             // A null reset date shows as the default DateTime, which is 1 January 0001 in the
             // short date format.
             this.lblXactCountStatus.Text = $"Scans : {SettingsManager.TOPSETTINGS.TransactionCount}.  Last reset date {SettingsManager.TOPSETTINGS.TransactionResetDate.GetValueOrDefault().ToShortDateString()}";
