@@ -438,7 +438,7 @@ namespace DaldaLor
                 settingGroup.TransactionCount = oldSetting.TransactionCount;
                 settingGroup.TransactionResetDate = oldSetting.TransactionResetDate;
 
-                settingGroup.Add("Base Profile", oldSetting);
+                settingGroup.Add(SettingsManager.DefaultProfileName, oldSetting);
 
                 UVSettingMgr.Save(settingGroup, true);
                 logger.Info("Group Settings file successfully migrated.");

@@ -72,7 +72,7 @@ namespace PalidinMiddleWare.Entities
                 {
                     ProfileName = p.Key,
                     ProfileDescription = p.Value.ProfileDescription,
-                    CanEdit = p.Key != "Base Profile"
+                    CanEdit = p.Key != SettingsManager.DefaultProfileName
                 }).ToList();
                 return li;
             }

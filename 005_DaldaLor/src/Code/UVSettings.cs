@@ -310,7 +310,7 @@ namespace DaldaLor.Code
                 return Profiles.Select(p => new ScanProfile { 
                     ProfileName = p.Key, 
                     ProfileDescription = p.Value.ProfileDescription,
-                    CanEdit = p.Key == "Base Profile"? false : true
+                    CanEdit = p.Key != DaldaLor.Utils.SettingsManager.DefaultProfileName
                 }).ToList();
             } }
         internal UVSettings CopyBaseGroupSettings(string description, string groupOfSettings)

@@ -27,7 +27,7 @@ namespace DaldaLor.Utils
         /// <summary>
         /// Starts on the same name as DefaultProfileName.
         /// </summary>
-        public static string CURRENT_PROFILE { get; set; } = "Base Profile";
+        public static string CURRENT_PROFILE { get; set; } = DefaultProfileName;
         public const string DefaultProfileName = "Base Profile";
 
         public static string AppSettingsFolder = System.Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData) + @"\PALIDIN\Settings";

@@ -150,7 +150,7 @@ namespace DaldaLor.Code.DataAccess
             }
 
             // The base profile cannot be removed, but the existence check above runs first.
-            if (p.ProfileName == "Base Profile")
+            if (p.ProfileName == SettingsManager.DefaultProfileName)
             {
                 throw new ArgumentOutOfRangeException($"Cannot delete base profile.");
             }
