@@ -32,16 +32,16 @@ namespace DaldaLor.Code
         {
             get
             {
-                var base_ = 0;
+                var order = 0;
                 if (Lighting == "White")
-                    base_ = 0;
+                    order = 0;
                 if (Lighting == "NearInfrared")
-                    base_ = 5;
+                    order = 5;
                 if (Lighting != "White" && Lighting != "NearInfrared")
                     return 99;
                 if (Side == "Back")
-                    base_ += 10;
-                return base_;
+                    order += 10;
+                return order;
             }
         }
 
@@ -133,24 +133,24 @@ namespace DaldaLor.Code
             {
                 if (Bmp == null) return null;
                 string text = Side + " [" + Lighting + "]";
-                Bitmap bb = new Bitmap(Bmp.Width, Bmp.Height + 120, Bmp.PixelFormat);
-                using (System.Drawing.Graphics gfx = System.Drawing.Graphics.FromImage(bb))
+                Bitmap captioned = new Bitmap(Bmp.Width, Bmp.Height + 120, Bmp.PixelFormat);
+                using (System.Drawing.Graphics gfx = System.Drawing.Graphics.FromImage(captioned))
                 {
                     gfx.FillRectangle(Brushes.White, 0, 0, Bmp.Width, Bmp.Height + 120);
                     gfx.DrawImage(Bmp, 0, 0, Bmp.Width, Bmp.Height);
                 }
                 RectangleF stringRect = new RectangleF(0, Bmp.Height + 20, Bmp.Width, 100);
-                using (System.Drawing.Graphics gg = System.Drawing.Graphics.FromImage(bb))
+                using (System.Drawing.Graphics textGraphics = System.Drawing.Graphics.FromImage(captioned))
                 {
-                    gg.SmoothingMode = SmoothingMode.AntiAlias;
-                    gg.InterpolationMode = InterpolationMode.HighQualityBicubic;
-                    gg.PixelOffsetMode = PixelOffsetMode.HighQuality;
-                    gg.TextRenderingHint = TextRenderingHint.AntiAliasGridFit;
+                    textGraphics.SmoothingMode = SmoothingMode.AntiAlias;
+                    textGraphics.InterpolationMode = InterpolationMode.HighQualityBicubic;
+                    textGraphics.PixelOffsetMode = PixelOffsetMode.HighQuality;
+                    textGraphics.TextRenderingHint = TextRenderingHint.AntiAliasGridFit;
                     StringFormat sf = new StringFormat() { Alignment = StringAlignment.Center, LineAlignment = StringAlignment.Center };
-                    gg.DrawString(text, new Font("Tahoma", 60), Brushes.Black, stringRect, sf);
-                    gg.Flush();
+                    textGraphics.DrawString(text, new Font("Tahoma", 60), Brushes.Black, stringRect, sf);
+                    textGraphics.Flush();
                 }
-                return bb;
+                return captioned;
             }
         }
 
@@ -162,19 +162,19 @@ namespace DaldaLor.Code
                 string text = Side + " [" + Lighting + "]";
                 // This constructor scales Bmp into the taller size, but the white fill and redraw
                 // below cover that. Only the size matters.
-                Bitmap bb = new Bitmap(Bmp, Bmp.Width, Bmp.Height + 120);
-                using (System.Drawing.Graphics gfx = System.Drawing.Graphics.FromImage(bb))
+                Bitmap captioned = new Bitmap(Bmp, Bmp.Width, Bmp.Height + 120);
+                using (System.Drawing.Graphics gfx = System.Drawing.Graphics.FromImage(captioned))
                 {
                     gfx.FillRectangle(Brushes.White, 0, 0, Bmp.Width, Bmp.Height + 120);
                     gfx.DrawImage(Bmp, 0, 0, Bmp.Width, Bmp.Height);
                 }
                 RectangleF stringRect = new RectangleF(0, Bmp.Height + 20, Bmp.Width, 100);
-                using (System.Drawing.Graphics gg = System.Drawing.Graphics.FromImage(bb))
+                using (System.Drawing.Graphics textGraphics = System.Drawing.Graphics.FromImage(captioned))
                 {
-                    gg.SmoothingMode = SmoothingMode.AntiAlias;
-                    gg.InterpolationMode = InterpolationMode.HighQualityBicubic;
-                    gg.PixelOffsetMode = PixelOffsetMode.HighQuality;
-                    gg.TextRenderingHint = TextRenderingHint.AntiAliasGridFit;
+                    textGraphics.SmoothingMode = SmoothingMode.AntiAlias;
+                    textGraphics.InterpolationMode = InterpolationMode.HighQualityBicubic;
+                    textGraphics.PixelOffsetMode = PixelOffsetMode.HighQuality;
+                    textGraphics.TextRenderingHint = TextRenderingHint.AntiAliasGridFit;
                     StringFormat sf = new StringFormat() { Alignment = StringAlignment.Center, LineAlignment = StringAlignment.Center };
                     // The width check runs last, so it wins. A 500x1000 image gets 30, not 90.
                     var fontSize = 45;
@@ -182,10 +182,10 @@ namespace DaldaLor.Code
                         fontSize = 90;
                     if (Bmp.Width < 550)
                         fontSize = 30;
-                    gg.DrawString(text, new Font("Tahoma", fontSize), Brushes.Black, stringRect, sf);
-                    gg.Flush();
+                    textGraphics.DrawString(text, new Font("Tahoma", fontSize), Brushes.Black, stringRect, sf);
+                    textGraphics.Flush();
                 }
-                return bb;
+                return captioned;
             }
         }
 

@@ -374,12 +374,12 @@ namespace Engine.SDK
             }
         }
 
-        private void service_SampleProcessingComplete(SampleDocument dapDocument)
+        private void service_SampleProcessingComplete(SampleDocument sampleDocument)
         {
             try
             {
-                GetSampleData(dapDocument);
-                EngineEventReceived?.Invoke("SampleProcessingComplete", dapDocument);
+                GetSampleData(sampleDocument);
+                EngineEventReceived?.Invoke("SampleProcessingComplete", sampleDocument);
             }
             catch (Exception ex)
             {

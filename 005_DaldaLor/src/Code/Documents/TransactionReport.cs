@@ -865,22 +865,22 @@ namespace DaldaLor.Code.Documents
             }
 
 
-            int r_center = 0;
-            var curr = plots.Where(ip => ip.Row == r_center);
-            while (curr.Any())
+            int imageRow = 0;
+            var rowPlots = plots.Where(ip => ip.Row == imageRow);
+            while (rowPlots.Any())
             {
-                int visSize = curr.Sum(i => i.Width) + (curr.Count() - 1) * xSpace;
+                int visSize = rowPlots.Sum(i => i.Width) + (rowPlots.Count() - 1) * xSpace;
                 // Shift that centres a row. Example: ROW_WIDTH 512 with two 300-wide images at
                 // spacing 10 means they wrap onto two rows. A single row of 300 gives a shift of
                 // (512 - 300) / 2 = 106.
                 double start_x = (ROW_WIDTH - visSize) / 2.0;
-                foreach (var img in curr)
+                foreach (var img in rowPlots)
                 {
                     e.Position.Translate(img.X_orig + start_x, img.Y_orig);
                     e.DrawImage(img.Image, new System.Windows.Size(img.Width, img.Height));
                 }
-                r_center++;
-                curr = plots.Where(ip => ip.Row == r_center);
+                imageRow++;
+                rowPlots = plots.Where(ip => ip.Row == imageRow);
             }
             // rowHeight is the tallest image of the last row only. Earlier rows are already
             // included in currentY.

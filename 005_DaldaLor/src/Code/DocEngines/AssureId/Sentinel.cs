@@ -252,9 +252,9 @@ namespace DaldaLor.Code.DocEngines
             {
                 MAIN.Invoke(new MethodInvoker(() =>
                 {
-                    FrmChooseProfile ttform = new FrmChooseProfile();
-                    ttform.StartPosition = FormStartPosition.CenterParent;
-                    ttform.ShowDialog(MAIN);
+                    FrmChooseProfile chooseProfileForm = new FrmChooseProfile();
+                    chooseProfileForm.StartPosition = FormStartPosition.CenterParent;
+                    chooseProfileForm.ShowDialog(MAIN);
                 }));
             }
 

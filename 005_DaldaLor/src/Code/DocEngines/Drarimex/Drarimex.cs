@@ -204,11 +204,11 @@ namespace DaldaLor.Code.DocEngines.Drarimex
 
             if(UVDBMgr.GetProfileList().Count > 1)
             {
-                FrmChooseProfile ttform = new FrmChooseProfile();
-                ttform.StartPosition = FormStartPosition.CenterParent;
+                FrmChooseProfile chooseProfileForm = new FrmChooseProfile();
+                chooseProfileForm.StartPosition = FormStartPosition.CenterParent;
                 MAIN.Invoke(new MethodInvoker(() =>
                 {
-                    ttform.ShowDialog(MAIN);
+                    chooseProfileForm.ShowDialog(MAIN);
                 }));
             }
 
@@ -422,10 +422,10 @@ namespace DaldaLor.Code.DocEngines.Drarimex
         {
             // A first MRZ entry that is non-empty is taken to mean the document has a chip. An
             // empty collection, or any exception while reading it, gives false.
-            Collection<Detail> dd = DOCUMENT.Mrzs;
+            Collection<Detail> mrzs = DOCUMENT.Mrzs;
             try
             {
-                if(!string.IsNullOrEmpty(dd[0].Value))
+                if(!string.IsNullOrEmpty(mrzs[0].Value))
                 {
                     return true;
                 }
