@@ -1,6 +1,6 @@
-// STAND-IN for the enterprise web API: the routes of the desktop app's data access (005
+// STAND-IN for the enterprise web API: the routes of the desktop app's data access (DaldaLor
 // CustomerService support tickets, MainPresenter DMV check), added to the server of
-// Program.cs/Routes.cs. The document images of 005 (ImagesDataAccess) and its TeamViewer check use
+// Program.cs/Routes.cs. The document images of DaldaLor (ImagesDataAccess) and its TeamViewer check use
 // the middleware's routes of Routes.cs.
 //
 // Data folder:
@@ -19,7 +19,7 @@ namespace EnterpriseApi
     internal static partial class Routes
     {
         /// <summary>
-        /// 005 CustomerService.RegisterTicket: stores the ticket of a known unit and its two log zips
+        /// DaldaLor CustomerService.RegisterTicket: stores the ticket of a known unit and its two log zips
         /// (Base64 in PalidinLogsZip / DocAuthEngZip, named by PalidinLogs / DocAuthEngLogs).
         /// </summary>
         [Route("POST", "api/support/tickets")]
@@ -42,7 +42,7 @@ namespace EnterpriseApi
         }
 
         /// <summary>
-        /// 005 MainPresenter.DMVApiCall: checks the stored document against the state DMV's record of
+        /// DaldaLor MainPresenter.DMVApiCall: checks the stored document against the state DMV's record of
         /// its licence number, answering the field matches as one DMV service with one profile; the
         /// service's Error says why when there is no record to check against.
         /// </summary>

@@ -1,5 +1,5 @@
 // STAND-IN for the enterprise web API: the routes of the desktop app's Settings ▸ Enterprise panel
-// (005 Panels/SettingsEnterprise.cs), added to the server of Program.cs/Routes.cs. The portal
+// (DaldaLor/src/Panels/SettingsEnterprise.cs), added to the server of Program.cs/Routes.cs. The portal
 // sign-in is a plain stand-in (no sign-in service is rebuilt); the licence repair always refuses.
 //
 // Data folder:
@@ -15,7 +15,7 @@ namespace EnterpriseApi
     internal static partial class Routes
     {
         /// <summary>
-        /// 005 SettingsEnterprise portal sign-in: {ID, Roles} of the stored user whose password
+        /// DaldaLor SettingsEnterprise portal sign-in: {ID, Roles} of the stored user whose password
         /// matches; 401 otherwise.
         /// </summary>
         [Route("POST", "api/users/login")]
@@ -33,7 +33,7 @@ namespace EnterpriseApi
             return Reply.Json(new { ID = user.Str("ID"), Roles = user["Roles"] ?? new JArray() });
         }
 
-        /// <summary>005 SettingsEnterprise licence repair: a licence answer, so it always refuses.</summary>
+        /// <summary>DaldaLor SettingsEnterprise licence repair: a licence answer, so it always refuses.</summary>
         [Route("GET", "api/units/license/repair/{unitId}")]
         private static Reply LicenseRepair(Request r) =>
             Reply.Status(403, $"Unit {r.Params["unitId"]}: no licence to repair.");

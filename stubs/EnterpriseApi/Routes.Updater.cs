@@ -1,4 +1,4 @@
-// STAND-IN for the enterprise web API: the routes of the updater (004 PalidinUpdaterManager), added
+// STAND-IN for the enterprise web API: the routes of the updater (PalidinUpdaterManager), added
 // to the server of Program.cs/Routes.cs.
 //
 // Data folder:

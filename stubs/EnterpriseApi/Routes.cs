@@ -1,4 +1,4 @@
-// STAND-IN for the enterprise web API: the routes that PALIDIN (005), PalidinMiddleWare (003) and
+// STAND-IN for the enterprise web API: the routes that PALIDIN (DaldaLor), PalidinMiddleWare and
 // the updater call, each answered from the data folder in the form its caller parses.
 //
 // Adding routes: put them in a file of their own, e.g. stubs/EnterpriseApi/Routes.Updater.cs,
@@ -36,13 +36,13 @@ namespace EnterpriseApi
 
         // ---- licence answers: always refuse ----
 
-        /// <summary>005 DeactivateUnitDataAcces: 403 means the unit must be deactivated.</summary>
+        /// <summary>DaldaLor DeactivateUnitDataAcces: 403 means the unit must be deactivated.</summary>
         [Route("GET", "api/disbaleUnit/{tenantId}")]
         private static Reply DisableUnitByTenant(Request r) =>
             Reply.Status(403, $"Units of tenant {r.Params["tenantId"]} must be deactivated: no licence.");
 
         /// <summary>
-        /// 003 ApiDataAccess.DisableUnit: a 2xx answer means the unit is disabled and its body is the
+        /// PalidinMiddleWare ApiDataAccess.DisableUnit: a 2xx answer means the unit is disabled and its body is the
         /// licence it held: the stored engine licence key of its customer, else the unit id (never
         /// empty, since an empty body reads as "still active").
         /// </summary>
@@ -56,7 +56,7 @@ namespace EnterpriseApi
 
         // ---- units, tenants, customers, scanners ----
 
-        /// <summary>005 EngineService.CheckEngineByApi (and the updater): the unit's engine as plain text.</summary>
+        /// <summary>DaldaLor EngineService.CheckEngineByApi (and the updater): the unit's engine as plain text.</summary>
         [Route("GET", "api/updates/unit/engine/{unitId}")]
         private static Reply UnitEngine(Request r)
         {
@@ -64,7 +64,7 @@ namespace EnterpriseApi
             return engine == null ? Reply.Status(404) : Reply.Text(engine);
         }
 
-        /// <summary>005 EngineService.CheckUnitEdition: {IsEnterprise} from the tenant's edition.</summary>
+        /// <summary>DaldaLor EngineService.CheckUnitEdition: {IsEnterprise} from the tenant's edition.</summary>
         [Route("GET", "api/units/registration/{tenantId}")]
         private static Reply UnitRegistration(Request r)
         {
@@ -75,7 +75,7 @@ namespace EnterpriseApi
         }
 
         /// <summary>
-        /// 005 QUATAVOUtility customer lookup by engine licence key: 200 with the Customer, 204 when
+        /// DaldaLor QUATAVOUtility customer lookup by engine licence key: 200 with the Customer, 204 when
         /// none matches, 409 when several tenants hold the key.
         /// </summary>
         [Route("GET", "api/units/customer/{licenseKey}/{engine}")]
@@ -104,7 +104,7 @@ namespace EnterpriseApi
         }
 
         /// <summary>
-        /// 005 CheckForWis1000DataAcces: 200 when the serial is a stored WIS-1000 scanner, 204 for
+        /// DaldaLor CheckForWis1000DataAcces: 200 when the serial is a stored WIS-1000 scanner, 204 for
         /// another stored scanner, 404 for an unknown serial.
         /// </summary>
         [Route("GET", "api/checkScannerName/{serial}")]
@@ -116,7 +116,7 @@ namespace EnterpriseApi
             return name.StartsWith("WIS1000", StringComparison.OrdinalIgnoreCase) ? Reply.Json(scanner) : Reply.Status(204);
         }
 
-        /// <summary>005 UVHealthChecker: stores the health record of a known unit.</summary>
+        /// <summary>DaldaLor UVHealthChecker: stores the health record of a known unit.</summary>
         [Route("POST", "api/units/health")]
         private static Reply UnitHealth(Request r)
         {
@@ -131,7 +131,7 @@ namespace EnterpriseApi
         // ---- settings files ----
 
         /// <summary>
-        /// 005 UVSettingMgr.UploadSettingsFile and 003 SettingsHelper.UploadSettingsFile: stores the
+        /// DaldaLor UVSettingMgr.UploadSettingsFile and PalidinMiddleWare SettingsHelper.UploadSettingsFile: stores the
         /// file under a new ID, assigned to the uploading unit and to the other units of its tenant.
         /// </summary>
         [Route("POST", "api/settings")]
@@ -156,7 +156,7 @@ namespace EnterpriseApi
         }
 
         /// <summary>
-        /// 005 UVSettingMgr.GetNewSettingsFile: the newest settings file assigned to the unit, its
+        /// DaldaLor UVSettingMgr.GetNewSettingsFile: the newest settings file assigned to the unit, its
         /// JSON carrying the file's ID as SettingsFileId; 404 when none is.
         /// </summary>
         [Route("GET", "api/settings/{unitId}")]
@@ -182,7 +182,7 @@ namespace EnterpriseApi
         // ---- transactions and images ----
 
         /// <summary>
-        /// 005 EnterpriseDataAccess: stores the transaction of a known unit and answers it back with
+        /// DaldaLor EnterpriseDataAccess: stores the transaction of a known unit and answers it back with
         /// its server id, PalidinDocumentId. 400: unit not configured; 409: unit of another tenant.
         /// </summary>
         [Route("POST", "api/documents/xact")]
@@ -207,7 +207,7 @@ namespace EnterpriseApi
             return Reply.Json(answer);
         }
 
-        /// <summary>005 EnterpriseDataAccess: marks the transaction final.</summary>
+        /// <summary>DaldaLor EnterpriseDataAccess: marks the transaction final.</summary>
         [Route("POST", "api/documents/xact/finalize/{id}")]
         private static Reply FinalizeTransaction(Request r)
         {
@@ -220,7 +220,7 @@ namespace EnterpriseApi
             return Reply.Json(new { PalidinDocumentId = id, Final = true });
         }
 
-        /// <summary>003 ApiDataAccess.PostImageByte: stores the image of a stored transaction, {Success, ImageId}.</summary>
+        /// <summary>PalidinMiddleWare ApiDataAccess.PostImageByte: stores the image of a stored transaction, {Success, ImageId}.</summary>
         [Route("POST", Mw + "api/v2/documents/{documentId}/image/{imageClass}")]
         private static Reply PostImage(Request r)
         {
@@ -238,7 +238,7 @@ namespace EnterpriseApi
             return Reply.Json(new { Success = true, ImageId = imageId });
         }
 
-        /// <summary>003 ApiDataAccess.ValidateImageApi: 200 once a stored image with its bytes is marked validated.</summary>
+        /// <summary>PalidinMiddleWare ApiDataAccess.ValidateImageApi: 200 once a stored image with its bytes is marked validated.</summary>
         [Route("POST", Mw + "api/v2/documents/{imageId}/image")]
         private static Reply ValidateImage(Request r)
         {
@@ -251,7 +251,7 @@ namespace EnterpriseApi
         }
 
         /// <summary>
-        /// 003 ApiDataAccess.GetPassword: the unit's image password as plain text (made and stored
+        /// PalidinMiddleWare ApiDataAccess.GetPassword: the unit's image password as plain text (made and stored
         /// on first asking), for a unit of that tenant; 404 otherwise.
         /// </summary>
         [Route("POST", Mw + "api/v2/documents/password/{unitId}/{tenantId}")]
@@ -272,7 +272,7 @@ namespace EnterpriseApi
 
         // ---- middleware: updates, TeamViewer, tenant ----
 
-        /// <summary>003 ApiDataAccess.UpdatePalidin: 200 when the unit may update, 403 when not, 404 unknown unit.</summary>
+        /// <summary>PalidinMiddleWare ApiDataAccess.UpdatePalidin: 200 when the unit may update, 403 when not, 404 unknown unit.</summary>
         [Route("POST", Mw + "api/updates/check")]
         private static Reply UpdateCheck(Request r)
         {
@@ -286,7 +286,7 @@ namespace EnterpriseApi
             return unit.Flag("UpdatesAllowed", true) ? Reply.Json(new { UnitId = unitId, CurrentVersion = body.Str("CurrentVersion") }) : Reply.Status(403, "updates not allowed");
         }
 
-        /// <summary>003 ApiDataAccess.CheckIfTeamViewerIsAllowed: 401 means not allowed.</summary>
+        /// <summary>PalidinMiddleWare ApiDataAccess.CheckIfTeamViewerIsAllowed: 401 means not allowed.</summary>
         [Route("GET", Mw + "api/disableTeamViewer/{unitId}")]
         private static Reply TeamViewer(Request r)
         {
@@ -295,7 +295,7 @@ namespace EnterpriseApi
             return unit.Flag("TeamViewerAllowed", true) ? Reply.Status(200) : Reply.Status(401, "TeamViewer not allowed");
         }
 
-        /// <summary>003 ApiDataAccess.GetTenantIdApiAsync: the unit's TenantDetails; records the unit's name.</summary>
+        /// <summary>PalidinMiddleWare ApiDataAccess.GetTenantIdApiAsync: the unit's TenantDetails; records the unit's name.</summary>
         [Route("GET", Mw + "api/updates/get/tenant/{unitId}/{unitName}")]
         private static Reply TenantOfUnit(Request r)
         {

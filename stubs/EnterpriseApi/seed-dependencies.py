@@ -1,5 +1,5 @@
 #!/usr/bin/env python3
-# STAND-IN data for the updater (004): what the portal would offer as dependency installers. Uploads
+# STAND-IN data for the updater (PalidinUpdaterManager): what the portal would offer as dependency installers. Uploads
 # each file into the blob container the updater downloads from (Azurite here) and lists it in the
 # API stand-in's data folder (dependencies/<id>.json, read by Routes.Updater.cs). --blob uploads a
 # plain file (e.g. TeamViewerQS.exe) under its own name. The container is made readable by anyone,

@@ -13,7 +13,7 @@
 # usage: stubs/installer/install.sh <install-dir> <run-dir> [--engine ACUANT|DRARIMEX]
 #            [--edition base|enterprise] [--tenant GUID|none] [--port 5080]
 #            [--api-data DIR (default <run-dir>/api)] [--subscription-key KEY]
-# e.g.   stubs/installer/install.sh 005_DaldaLor/bin/Release/net48 .run --edition enterprise
+# e.g.   stubs/installer/install.sh DaldaLor/bin/Release/net48 .run --edition enterprise
 set -euo pipefail
 exec python3 - "$@" <<'PY'
 import argparse, json, os, socket, sys, uuid

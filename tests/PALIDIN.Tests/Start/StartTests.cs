@@ -118,7 +118,7 @@ namespace PALIDIN.Tests.Start
             string install = Path.Combine(folder, Guid.NewGuid().ToString("N"));
             string registry = Path.Combine(install, "registry", "LocalMachine", "software", "solteto", "palidin");
             Directory.CreateDirectory(registry);
-            foreach (string file in Directory.GetFiles(ApiStandIn.Repo("005_DaldaLor/bin/Release/net48")))
+            foreach (string file in Directory.GetFiles(ApiStandIn.Repo("DaldaLor/bin/Release/net48")))
             {
                 File.Copy(file, Path.Combine(install, Path.GetFileName(file)));
             }

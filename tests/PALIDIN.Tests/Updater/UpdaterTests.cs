@@ -61,7 +61,7 @@ namespace PALIDIN.Tests.Updater
             Directory.CreateDirectory(Path.Combine(run, "registry"));
             try
             {
-                string log = RunUpdater(ApiStandIn.Repo("004_PalidinUpdaterManager/bin/Release/net48"), run);
+                string log = RunUpdater(ApiStandIn.Repo("PalidinUpdaterManager/bin/Release/net48"), run);
                 Assert.Contains("Unit key not found, cannot proceed with dependency updates", log);
                 Assert.DoesNotContain("Running as administrator", log);
             }
@@ -77,7 +77,7 @@ namespace PALIDIN.Tests.Updater
             string run = Path.Combine(Path.GetTempPath(), "palidin-updater-" + Guid.NewGuid().ToString("N"));
             string install = Path.Combine(run, "install");
             Directory.CreateDirectory(install);
-            foreach (string file in Directory.GetFiles(ApiStandIn.Repo("004_PalidinUpdaterManager/bin/Release/net48")))
+            foreach (string file in Directory.GetFiles(ApiStandIn.Repo("PalidinUpdaterManager/bin/Release/net48")))
             {
                 File.Copy(file, Path.Combine(install, Path.GetFileName(file)));
             }
