@@ -110,8 +110,6 @@ namespace DaldaLor.Panels
 
             }
 
-            this.radAll.Enabled = this.tglSampleAutoCollect.Value;
-            this.radFilterIDs.Enabled = this.tglSampleAutoCollect.Value;
             this.SetFiltersEnabled();
 
             this.tglPurgeSample.Value = SettingsManager.SETTINGS.SamplePurgeToggle;
@@ -193,8 +191,6 @@ namespace DaldaLor.Panels
             UVSettingMgr.Save(SettingsManager.SETTINGS, true);
 
             // The filter choices can only be edited while automatic collection is on.
-            this.radAll.Enabled = enabled;
-            this.radFilterIDs.Enabled = enabled;
             this.SetFiltersEnabled();
 
             // The file name pattern can be edited when either manual sampling or automatic
@@ -215,6 +211,8 @@ namespace DaldaLor.Panels
             // Follows the auto-collect toggle only, so the boxes stay enabled even while "All" is
             // selected.
             bool enabled = this.tglSampleAutoCollect.Value;
+            this.radAll.Enabled = enabled;
+            this.radFilterIDs.Enabled = enabled;
             this.chkIDUnclassified.Enabled = enabled;
             this.chkGenericUntrained.Enabled = enabled;
             this.chkFailed.Enabled = enabled;

@@ -48,8 +48,6 @@ namespace DaldaLor.Panels
             }
             tglEnableXactReports.Value = SettingsManager.SETTINGS.EnableReportCollection;
             tglXactReportAutoCollect.Value = SettingsManager.SETTINGS.ReportAutoCollect;
-            radAll.Enabled = tglXactReportAutoCollect.Value;
-            radFilterIDs.Enabled = tglXactReportAutoCollect.Value;
             SetFiltersEnabled();
 
             tglEncrypt.Value = SettingsManager.SETTINGS.UseEncryptedPDF;
@@ -227,8 +225,6 @@ namespace DaldaLor.Panels
             SettingsManager.SETTINGS.ReportAutoCollect = val;
             UVSettingMgr.Save(SettingsManager.SETTINGS, true);
 
-            radAll.Enabled = val;
-            radFilterIDs.Enabled = val;
             SetFiltersEnabled();
 
             if(SettingsManager.SETTINGS.EnableReportCollection || SettingsManager.SETTINGS.ReportAutoCollect)
@@ -241,11 +237,14 @@ namespace DaldaLor.Panels
             }
         }
         /// <summary>
-        /// The filter checkboxes follow the auto-save toggle, not which radio button is chosen.
+        /// The filter radios and checkboxes follow the auto-save toggle, not which radio button is
+        /// chosen.
         /// </summary>
         private void SetFiltersEnabled()
         {
             bool val = tglXactReportAutoCollect.Value;
+            radAll.Enabled = val;
+            radFilterIDs.Enabled = val;
             chkIDUnclassified.Enabled = val;
             chkGenericUntrained.Enabled = val;
             chkFailed.Enabled = val;
