@@ -284,8 +284,9 @@ namespace PALIDIN.Tests.Jobs
                 location.Value = folder;
                 Assert.NotEqual(BrowseEditorDialogType.OpenFileDialog, location.DialogType);
             }
-            Assert.Equal(("Months", 2), (Saved().PurgeDocsSampleTimeLapse, Saved().PurgeDocsSampleTimeNum));
-            Assert.Equal(("Weeks", 3), (Saved().PurgeDocsTransactionTimeLapse, Saved().PurgeDocsTransactionTimeNum));
+            UVSettings saved = Saved();
+            Assert.Equal(("Months", 2), (saved.PurgeDocsSampleTimeLapse, saved.PurgeDocsSampleTimeNum));
+            Assert.Equal(("Weeks", 3), (saved.PurgeDocsTransactionTimeLapse, saved.PurgeDocsTransactionTimeNum));
         }
 
         [Fact]
