@@ -64,8 +64,8 @@ namespace DaldaLor.Panels
                 RESULT_FIELDS = Program.ENGINE.GetDocumentFields();
                 RESULT_ALERTS = Program.ENGINE.GetDocumentAlerts(showPassAuthInDetails);
 
-                // all_passed turns true as soon as one Skipped or Unknown alert exists; those
-                // alerts get no panel of their own.
+                // all_passed turns true as soon as one Skipped or Unknown alert exists (those
+                // alerts get no panel of their own), and false again when a Failed alert exists.
                 bool all_passed = false;
                 var skipped_alerts = RESULT_ALERTS.Where(a =>
                     a.Result == PalidinAuthResult.Skipped || a.Result == PalidinAuthResult.Unknown);
@@ -98,6 +98,7 @@ namespace DaldaLor.Panels
                 foreach (ZenvilixAlert alert in failed_alerts)
                 {
                     pnlContentContainer.Controls.Add(CreateAuthenticationPanel(alert));
+                    all_passed = false;
                 }
 
                 // The all-passed note comes after the groups when there are no alerts or when

@@ -143,6 +143,12 @@ namespace PALIDIN.Tests.Jobs
             texts = Texts(Open<ResultsAuthentication>("pvpResultsAuthentication"));
             Assert.Contains("Document Expired", texts);
             Assert.Contains("Visible Pattern", texts);
+
+            // A skipped alert gives the all-passed note, but not beside a failed one.
+            app.Scan(DateTime.Today.AddYears(2), alerts: new object[] { new { name = "Barcode Read", result = "Skipped" }, new { name = "Visible Pattern", result = "Failed" } });
+            texts = Texts(Open<ResultsAuthentication>("pvpResultsAuthentication"));
+            Assert.Contains("Visible Pattern", texts);
+            Assert.DoesNotContain("No Failed Alerts Found", texts);
         }
 
         [Fact]

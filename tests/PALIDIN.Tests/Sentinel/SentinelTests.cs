@@ -106,7 +106,7 @@ namespace PALIDIN.Tests.Sentinel
         /// Drops a document into the scanner's folder, images first; its time is set back so the
         /// reader takes it on its next look.
         /// </summary>
-        public void Drop(DateTime expires, bool twoSided)
+        public void Drop(DateTime expires, bool twoSided, object[] alerts = null)
         {
             string name = Guid.NewGuid().ToString("N");
             Picture(300, Color.Blue).Save(Path.Combine(ScanFolder, name + "-front.png"));
@@ -125,7 +125,7 @@ namespace PALIDIN.Tests.Sentinel
                     new { name = "Expiration Date", value = expires.ToString("yyyy-MM-dd") },
                     new { name = "Photo", image = name + "-photo.png" }
                 },
-                alerts = new object[]
+                alerts = alerts ?? new object[]
                 {
                     new { name = "Document Expired", result = "Attention", disposition = "The document has expired" },
                     new { name = "Visible Pattern", result = "Passed" }
@@ -140,10 +140,10 @@ namespace PALIDIN.Tests.Sentinel
         }
 
         /// <summary>Drops a document and waits until the results are shown.</summary>
-        public void Scan(DateTime expires, bool twoSided = false)
+        public void Scan(DateTime expires, bool twoSided = false, object[] alerts = null)
         {
             OnUi(() => { Form.ShowMainTab(); return 0; });
-            Drop(expires, twoSided);
+            Drop(expires, twoSided, alerts);
             WaitForResults();
         }
 
