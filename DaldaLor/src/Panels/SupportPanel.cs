@@ -448,14 +448,15 @@ namespace DaldaLor.Panels
 
         private void SubmitTicket()
         {
-            // Runs before the try block, so the Logs2 copy already exists when ZipLogs runs.
-            CopyFile();
-
             TicketModel tm = new TicketModel();
             tm.CustomerEmail = tb_Email.Text;
 
             try
             {
+                // Runs first, so the Logs2 copy already exists when ZipLogs runs; a missing or
+                // locked log ends in the System Error handler.
+                CopyFile();
+
                 // An invalid address throws from IsEmailValid and reaches the Validation Error
                 // handler, the same as an empty one.
                 if (tm.CustomerEmail != "" && IsEmailValid(tm.CustomerEmail))

@@ -576,7 +576,7 @@ namespace PALIDIN.Tests.Jobs
             File.WriteAllText(Path.Combine(@"C:\Users\Public\Documents\My AssureID Data\logs", "engine.log"), "engine log");
             try
             {
-                var (buttonsInWindow, teamViewerShown, captions) = app.OnUi(() =>
+                var (buttonsInWindow, teamViewerShown, captions, withoutEngineLogs) = app.OnUi(() =>
                 {
                     // The main window's own Support page, as a user opens it.
                     var tabs = (RadPageView)app.Form.Controls.Find("rpvTop", true)[0];
@@ -592,15 +592,28 @@ namespace PALIDIN.Tests.Jobs
                     Ui.Part<MaskedTextBox>(panel, "tb_phone").Text = "5551234567";
                     Ui.Part<TextBox>(panel, "tb_Description").Text = "scanner jams";
                     List<string> answered = Ui.Answering("OK", () => Ui.Call(panel, "SubmitTicket"));
+                    // Without the engine's log folder the submit ends in a message, not an exception.
+                    string engineLogs = @"C:\Users\Public\Documents\My AssureID Data\logs";
+                    Directory.Move(engineLogs, engineLogs + "-away");
+                    List<string> missing;
+                    try
+                    {
+                        missing = Ui.Answering("OK", () => Ui.Call(panel, "SubmitTicket"));
+                    }
+                    finally
+                    {
+                        Directory.Move(engineLogs + "-away", engineLogs);
+                    }
                     app.Form.ShowMainTab();
                     // The portal's answer is read when the panel is made.
                     using (var fresh = new SupportPanel())
-                        return (inWindow, Ui.Part<Button>(fresh, "TVBtn").Visible, answered);
+                        return (inWindow, Ui.Part<Button>(fresh, "TVBtn").Visible, answered, missing);
                 });
 
                 Assert.True(buttonsInWindow);
                 Assert.False(teamViewerShown);
                 Assert.Equal(new[] { "Ticket Registered" }, captions);
+                Assert.Equal(new[] { "System Error" }, withoutEngineLogs);
                 string tickets = Path.Combine(api.Data, "tickets");
                 JObject ticket = Directory.GetFiles(tickets, "*.json").Select(f => JObject.Parse(File.ReadAllText(f))).Single(t => Ui.Field(t["Ticket"], "Description") == "scanner jams");
                 string prefix = Path.Combine(tickets, (string)ticket["TicketId"]) + "_";
