@@ -573,7 +573,8 @@ namespace PALIDIN.Tests.Jobs
             // The engine's log folder is the installer's; PALIDIN's is made by its logging on Windows.
             Directory.CreateDirectory(@"C:\ProgramData\PALIDIN\Logs");
             File.WriteAllText(Path.Combine(@"C:\ProgramData\PALIDIN\Logs", "Info.txt"), "palidin log");
-            File.WriteAllText(Path.Combine(@"C:\Users\Public\Documents\My AssureID Data\logs", "engine.log"), "engine log");
+            string engineLogs = @"C:\Users\Public\Documents\My AssureID Data\logs";
+            File.WriteAllText(Path.Combine(engineLogs, "engine.log"), "engine log");
             try
             {
                 var (buttonsInWindow, teamViewerShown, captions, withoutEngineLogs) = app.OnUi(() =>
@@ -593,7 +594,6 @@ namespace PALIDIN.Tests.Jobs
                     Ui.Part<TextBox>(panel, "tb_Description").Text = "scanner jams";
                     List<string> answered = Ui.Answering("OK", () => Ui.Call(panel, "SubmitTicket"));
                     // Without the engine's log folder the submit ends in a message, not an exception.
-                    string engineLogs = @"C:\Users\Public\Documents\My AssureID Data\logs";
                     Directory.Move(engineLogs, engineLogs + "-away");
                     List<string> missing;
                     try
